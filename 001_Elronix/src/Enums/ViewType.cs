@@ -1,0 +1,11 @@
+namespace Elronix.Enums
+{
+    /// <summary>
+    /// Distinguishes the training screen from the workout details screen.
+    /// </summary>
+    public enum ViewType
+    {
+        Training,
+        WorkoutDetails
+    }
+}

@@ -1,0 +1,18 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Elronix.Pages.CollectUserData
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class CollectUserDataPage : ContentPage
+    {
+        /// <summary>
+        /// Code-behind only; the page's controls and layout come from the compiled XAML.
+        /// </summary>
+        public CollectUserDataPage()
+        {
+            // Must run first; named XAML elements are null until it loads them.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using Microsoft.AppCenter.Analytics;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using Elronix.Models;
+using Elronix.Services;
+using Elronix.Resources;
+using Elronix.UniqueInstances;
+using Elronix.AuxiliaryClasses;
+using Elronix.AuxiliaryClasses.NamedInstances;
+
+namespace Elronix.Pages.Workout
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class WorkoutDetailsPage : ContentPage
+    {
+        /// <summary>
+        /// Builds the row cell for one per-exercise stat: name label, a bar, then the value label,
+        /// laid out left to right. The bindings are resolved against each item's binding context.
+        /// </summary>
+        private ViewCell LoadExerciseStatsTemplate()
+        {
+            Label Number = new Label()
+            {
+                WidthRequest = 75, MinimumWidthRequest = 75, FontSize = 12, LineBreakMode = LineBreakMode.TailTruncation,
+                TextColor = (Color)Application.Current.Resources["BorderColor"], VerticalTextAlignment = TextAlignment.Center
+            };
+
+            // Bound by the literal path "Name", not nameof, so a renamed property leaves the label
+            // empty without a compile error.
+            Number.SetBinding(Label.TextProperty, "Name");
+
+            BoxView Percantage = new BoxView()
+            {
+                BackgroundColor = (Color)Application.Current.Resources["BackgroundColor"], HeightRequest = 20,
+                CornerRadius = 2, VerticalOptions = LayoutOptions.Center
+            };
+
+            // The value is used directly as a width in device-independent units, so it must
+            // already be scaled to the room the bar may take.
+            Percantage.SetBinding(BoxView.WidthRequestProperty, nameof(VolumeNameValue.PercantageValue));
+
+            Label Value = new Label()
+            {
+                VerticalTextAlignment = TextAlignment.Center
+            };
+
+            Value.SetBinding(Label.TextProperty, nameof(VolumeNameValue.Value));
+            return new ViewCell
+            {
+                View = new StackLayout
+                {
+                    Orientation = StackOrientation.Horizontal,
+                    Margin = new Thickness(0),
+                    Padding = new Thickness(0),
+                    Children = { Number, Percantage, Value }
+                }
+            };
+        }
+    }
+}
