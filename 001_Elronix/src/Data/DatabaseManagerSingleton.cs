@@ -54,6 +54,7 @@ namespace Elronix.Data
                     _connection = DependencyService.Get<ISQLiteDb>().GetConnection();
                     CreateDatabase();
                     SeedDatabase(2.4);
+                    lastAppStatistic = _connection.GetAllWithChildren<AppStatistic>().LastOrDefault();
                 }
 
                 // Each check below runs in ascending order against the same in-memory

@@ -49,7 +49,7 @@ namespace Elronix.Domain
         /// <summary>
         /// IsOwn and IsDeleted keep their default false here.
         /// </summary>
-        public Excercise(ExcerciseName name, ExcerciseType type, string image, string icon, bool hasRepeats, bool hasWeight, bool hasDistance, bool hasTime, bool hasRecord)
+        public Excercise(ExcerciseName name, ExcerciseType type, string image, string icon, bool hasRepeats = true, bool hasWeight = false, bool hasDistance = false, bool hasTime = false, bool hasRecord = false)
         {
             Name = name;
             Type = type;

@@ -229,7 +229,7 @@ namespace Elronix.ViewModels.Shared
         private void SetUnits()
         {
             // Any unit other than kilograms shows as pounds.
-            WeightUnit = UserSettings.Units == Units.Kilograms ? "kg" : "lb";
+            WeightUnit = UserSettings.Units == Enums.Units.UE ? "kg" : "lb";
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
