@@ -29,6 +29,9 @@ namespace Elronix.Tests
 
         protected string DataFolder { get; }
 
+        /// <summary>Starts the app as the host does.</summary>
+        protected static App StartApp() => Host.Program.Start();
+
         /// <summary>Drops the open database, as a new start of the app does.</summary>
         protected static void Reopen()
         {

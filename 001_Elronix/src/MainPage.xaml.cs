@@ -1,3 +1,4 @@
+using Elronix.Messages;
 using System;
 using Elronix.Data;
 using Elronix.Helpers;
@@ -12,7 +13,7 @@ using static Elronix.Constrant;
 
 namespace Elronix
 {
-    public partial class MainPage : TabbedPage
+    public partial class MainPage : Xamarin.Forms.TabbedPage
     {
         public MainPage()
         {
@@ -123,7 +124,7 @@ namespace Elronix
                 {
                     // Shown on the application's main page so the alert appears regardless of
                     // which tab is active.
-                    await Application.Current.MainPage.DisplayAlert(Elronix.Resources.AppResources.InAppPurchase, message, Elronix.Resources.AppResources.Ok).ConfigureAwait(false);
+                    await Xamarin.Forms.Application.Current.MainPage.DisplayAlert(Elronix.Resources.AppResources.InAppPurchase, message, Elronix.Resources.AppResources.Ok).ConfigureAwait(false);
                 });
             });
         }

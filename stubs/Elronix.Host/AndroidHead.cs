@@ -1,14 +1,17 @@
 // The Android head's implementations of the app's platform interfaces, on this machine: a real
-// SQLite file in the data folder; the notification and the interstitial ads are plain stand-ins
+// SQLite file in the data folder, the rest timer as the foreground service runs it; the notification and the interstitial ads are plain stand-ins
 // (no device notification or ad service is rebuilt) that say what they were asked to do.
 using System;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using Elronix.Data;
 using Elronix.Helpers;
+using Elronix.Messages;
 using Elronix.Services;
 using SQLite;
 using Xamarin.Essentials;
+using Xamarin.Forms;
 
 namespace Elronix.Host
 {
@@ -48,6 +51,35 @@ namespace Elronix.Host
                 await source.CopyToAsync(target).ConfigureAwait(false);
             }
         }
+    }
+
+    public class TimerService : ITimerService
+    {
+        private CancellationTokenSource _cancellation;
+
+        public TimerService()
+        {
+            MessagingCenter.Subscribe<UpdateTimerNotificationMessage>(this, Constrant.UpdateTimerNotificationMessage, message => NotifiedTime = message.Time);
+        }
+
+        /// <summary>The time the service's notification shows.</summary>
+        public int NotifiedTime { get; private set; }
+
+        /// <summary>The countdown that runs, for a caller that waits for it.</summary>
+        public Task Countdown { get; private set; } = Task.CompletedTask;
+
+        public void StartTimer(int time)
+        {
+            _cancellation = new CancellationTokenSource();
+            var token = _cancellation.Token;
+            Countdown = new CountdownTimer().RunCounter(time, token).ContinueWith(_ =>
+            {
+                // The service ends with the countdown and tells the timer view that it stopped.
+                MessagingCenter.Send(new CancelledMessage(), Constrant.CancelledMessage);
+            }, TaskScheduler.Default);
+        }
+
+        public void StopTimer() => _cancellation?.Cancel();
     }
 
     public class NotificationHelper : INotificationHelper

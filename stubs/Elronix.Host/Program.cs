@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Elronix.Data;
 using Elronix.Helpers;
 using Elronix.Services;
@@ -15,15 +16,35 @@ namespace Elronix.Host
             Device.PlatformServices = new PlatformServices();
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
             DependencyService.Register<ISQLiteDb, SQLiteDb>();
+            DependencyService.Register<ITimerService, TimerService>();
             DependencyService.Register<INotificationHelper, NotificationHelper>();
             DependencyService.Register<IInterstitalAdsService, InterstitalAdsService>();
             UserAnswers.Listen();
+        }
+
+        /// <summary>Creates and starts the app as the Android head does.</summary>
+        public static App Start()
+        {
+            var app = new App();
+            Application.Current = app;
+            app.SendStart();
+            return app;
         }
 
         public static int Main()
         {
             Initialize();
             Console.WriteLine($"Elronix data: {SQLiteDb.DataFolder}");
+            var app = Start();
+            var main = (TabbedPage)app.MainPage;
+            Console.WriteLine("Tabs: " + string.Join(" | ", main.Children.Select(tab => tab.Title)));
+            Console.WriteLine("Current tab: " + main.CurrentPage.Title);
+            foreach (var modal in main.Navigation.ModalStack)
+            {
+                Console.WriteLine("Shown above it: " + modal.GetType().Name);
+            }
+            app.SendSleep();
+            Console.WriteLine("The app went to sleep; bye.");
             return 0;
         }
     }

@@ -10,6 +10,7 @@ namespace Elronix.Enums;
 /// </summary>
 public enum ExcerciseName
 {
+	None = 0,
 	/// <summary>
 	/// Every member carries the same attribute. Its first argument is the member's own name, via
 	/// nameof, and it serves as the key for the localized name and description in

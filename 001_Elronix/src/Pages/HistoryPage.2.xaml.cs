@@ -11,20 +11,20 @@ namespace Elronix.Pages {
     public partial class HistoryPage : global::Xamarin.Forms.ContentPage {
         
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-        private void InitializeComponent() {
+        private void BuildPage() {
             if (global::Xamarin.Forms.Internals.ResourceLoader.IsEnabled) {
                 global::Xamarin.Forms.Internals.ResourceLoader.ResourceLoadingQuery resourceLoadingQuery = new global::Xamarin.Forms.Internals.ResourceLoader.ResourceLoadingQuery();
                 resourceLoadingQuery.AssemblyName = typeof(HistoryPage).GetTypeInfo().Assembly.GetName();
                 resourceLoadingQuery.ResourcePath = "Pages/History/HistoryPage.xaml";
                 resourceLoadingQuery.Instance = this;
                 if (global::Xamarin.Forms.Internals.ResourceLoader.CanProvideContentFor(resourceLoadingQuery)) {
-                    __InitComponentRuntime();
+                    InitializeComponent();
                     return;
                 }
             }
             if ((global::Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider != null)) {
                 if ((global::Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider(this.GetType()) != null)) {
-                    __InitComponentRuntime();
+                    InitializeComponent();
                     return;
                 }
             }
@@ -37,7 +37,7 @@ namespace Elronix.Pages {
             }
             this.WorkoutHistory = this;
 
-            ResourceDictionary resources = new ResourceDictionary();
+            ResourceDictionary resources = Resources;
             Resources = resources;
 
             Style detailsValueStyle = new Style(typeof(Label));

@@ -9,12 +9,25 @@ using Xamarin.Forms.Xaml;
 namespace Elronix.Pages
 {
     [XamlCompilation (XamlCompilationOptions.Compile)]
-    [XamlFilePath("Pages\\History\\HistoryPage.xaml")]
     public partial class HistoryPage : ContentPage
     {
+        private HistoryPage WorkoutHistory;
+
+        /// <summary>
+        /// Loads a month card of the history list from the page's ExpanderHeaderTemplate.
+        /// </summary>
+        private sealed class HistoryItemTemplate
+        {
+            internal object[] parentValues;
+            internal HistoryPage root;
+
+            internal object LoadDataTemplate() => ((DataTemplate)root.Resources["ExpanderHeaderTemplate"]).CreateContent();
+        }
+
         public HistoryPage()
         {
             InitializeComponent();
+            BuildPage();
             // The view model receives this page's Navigation for its own navigation.
             this.BindingContext = new HistoryViewModel(Navigation);
         }

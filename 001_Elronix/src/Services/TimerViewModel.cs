@@ -1,3 +1,4 @@
+using Elronix.Messages;
 using Elronix.Data;
 using Elronix.Resources;
 using Elronix.ViewModels;

@@ -1,3 +1,4 @@
+using Elronix.Messages;
 using System.Collections.Generic;
 using System.Windows.Input;
 using Xamarin.Forms;

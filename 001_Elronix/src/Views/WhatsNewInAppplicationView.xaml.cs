@@ -23,10 +23,10 @@ namespace Elronix.Views
 
             Features = new ObservableCollection<string>
             {
-                Resources.AppResources.Added20NewExercises,
-                Resources.AppResources.AddedPossibilityToAddFinishedWorkoutInHistory,
-                Resources.AppResources.PossibilityToChooseExerciseLanguage,
-                Resources.AppResources.PossibilityToChooseBreakNotification
+                Elronix.Resources.AppResources.Added20NewExercises,
+                Elronix.Resources.AppResources.AddedPossibilityToAddFinishedWorkoutInHistory,
+                Elronix.Resources.AppResources.PossibilityToChooseExerciseLanguage,
+                Elronix.Resources.AppResources.PossibilityToChooseBreakNotification
             };
 
             WhatsNewListView.ItemsSource = Features;

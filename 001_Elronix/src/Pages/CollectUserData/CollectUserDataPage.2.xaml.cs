@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Elronix.Pages.CollectUserData
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CollectUserDataPage : ContentPage
     {
         /// <summary>

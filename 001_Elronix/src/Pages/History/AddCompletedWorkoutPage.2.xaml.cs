@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using Elronix.Controls;
 using Elronix.Data;
-using Elronix.Essentials;
-using Elronix.Essentials.Services.AppService;
 using Elronix.Resources;
 using Elronix.ViewModels;
 using Elronix.ViewModels.History;
@@ -15,104 +13,16 @@ using Xamarin.Forms.Xaml;
 
 namespace Elronix.Pages.History
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AddCompletedWorkoutPage : ContentPage
     {
-        private AddCompletedWorkoutPage CompletedWorkoutPage;
         private SfDatePicker dayPicker;
         private ListView ExerciseListView;
 
-        public AddCompletedWorkoutPage()
-        {
-            InitializeComponent();
-            // dayPicker is only created inside InitializeComponent, so this subscription must come
-            // after that call.
-            dayPicker.SelectionChanged += DayPicker_SelectionChanged;
-        }
-
-        protected override void OnBindingContextChanged()
-        {
-            if (BindingContext is CompletedWorkoutViewModel viewModel)
-            {
-                viewModel.OpenExercisesSelectPage = () => OpenExercisesSelectPage();
-                // The handler is attached each time a CompletedWorkoutViewModel becomes the
-                // binding context and detached in OnDisappearing.
-                ExerciseListView.ItemTapped += viewModel.TapSeriesIcon;
-            }
-
-            base.OnBindingContextChanged();
-        }
-
-        protected override void OnDisappearing()
-        {
-            dayPicker.SelectionChanged -= DayPicker_SelectionChanged;
-            // This cast assumes the binding context is still a CompletedWorkoutViewModel when the
-            // page disappears.
-            ExerciseListView.ItemTapped -= ((CompletedWorkoutViewModel)BindingContext).TapSeriesIcon;
-            base.OnDisappearing();
-        }
-
-        private void DayPicker_SelectionChanged(object sender, PickerSelectionChangedEventArgs e)
-        {
-            ((CompletedWorkoutViewModel)BindingContext).CanSave();
-            Analytics.TrackEvent(AnalyticsEvents.SelectionChanged);
-        }
-
-        async void OpenExercisesSelectPage()
-        {
-            var modalVM = new SelectExercisesForAddCompletedWorkoutViewModel();
-            // Selected flags below are set on the items of Session.Instance.Exercises as held
-            // here.
-            modalVM.Exercises = Session.Instance.Exercises;
-
-            foreach (var item in ((CompletedWorkoutViewModel)BindingContext).Exercises)
-            {
-                // Exercises are matched by VideoLink, so those already in the workout open
-                // preselected.
-                var sel = modalVM.Exercises.FirstOrDefault(s => s.VideoLink.Equals(item.ExerciseItem.VideoLink));
-                if (sel != null)
-                    sel.Selected = true;
-            }
-
-            // The lists are reconciled only after the modal returns. New picks are added first,
-            // then deselected ones are removed.
-            await App.MoveToExercisesSelectPage(modalVM, true);
-
-            foreach (var item in modalVM.Sets)
-            {
-                // Skips exercises already present, so a reopened picker adds no duplicates.
-                if(!((CompletedWorkoutViewModel)BindingContext).Exercises.Select(x=>x.VideoLink).Contains(item.VideoLink))
-                    await ((CompletedWorkoutViewModel)BindingContext).AddExcerciseCommand.ExecuteAsync(item);
-            }
-
-            // This is a snapshot, because DeleteExercise changes Exercises while it is being
-            // iterated.
-            var exer = ((CompletedWorkoutViewModel)BindingContext).Exercises.ToList();
-            foreach (var item in exer)
-            {
-                if (!modalVM.Sets.Select(x => x.VideoLink).Contains(item.VideoLink))
-                    await ((CompletedWorkoutViewModel)BindingContext).DeleteExercise(item);
-            }
-        }
-
-        async void SetDay(object sender, EventArgs e)
-        {
-            // The dialog is closed first, then saving is re-checked against the chosen day.
-            dayPicker.IsOpen = false;
-            ((CompletedWorkoutViewModel)BindingContext).CanSave();
-        }
-
-        void ShowDayPicker(object sender, EventArgs e)
-        {
-            dayPicker.IsOpen = true;
-            Analytics.TrackEvent(AnalyticsEvents.PressShowDayPicker);
-        }
-
-        private void InitializeComponent()
+        private void BuildPage()
         {
             CompletedWorkoutPage = this;
 
-            var resources = new ResourceDictionary();
+            var resources = Resources;
             Resources = resources;
 
             var deleteExerciseIconStyle = new Style(typeof(Label));

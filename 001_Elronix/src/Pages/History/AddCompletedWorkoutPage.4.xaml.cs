@@ -8,6 +8,8 @@ namespace Elronix.Pages.History
     {
         private sealed partial class ld
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var page = FindReference("CompletedWorkoutPage");

@@ -1,16 +1,11 @@
 using Elronix.Data;
-using Elronix.Dialogs.Routines;
 using Elronix.Helpers;
 using Elronix.ViewModels.History;
 using Elronix.ViewModels.Rutines;
 using Elronix.ViewModels.Shared;
-using Rg.Plugins.Popup.Events;
-using Rg.Plugins.Popup.Infrastructure;
-using Rg.Plugins.Popup.Services;
 using Syncfusion.XForms.Pickers;
 using System;
 using System.Linq;
-using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -23,6 +18,7 @@ namespace Elronix.Pages.History
         public AddCompletedWorkoutPage()
         {
             InitializeComponent();
+            BuildPage();
             BindingContext = new AddCompletedWorkoutViewModel(Navigation);
 
             // Listens for the request to scroll to a newly added exercise. The page subscribes
@@ -54,6 +50,10 @@ namespace Elronix.Pages.History
             dayPicker.MaximumDate = DateTime.Now;
         }
 
+
+        private object LoadGroupHeaderTemplate() => new ld { parentValues = new object[] { this } }.LoadDataTemplate();
+
+        private object LoadExerciseTemplate() => ((DataTemplate)Resources["SeriesTemplate"]).CreateContent();
 
         private void ShowDayPicker(object sender, EventArgs e)
         {

@@ -1,5 +1,4 @@
 using Elronix.ViewModels.Profile;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

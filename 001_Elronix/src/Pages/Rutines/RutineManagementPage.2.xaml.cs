@@ -7,7 +7,6 @@ using Xamarin.Toolkit.Effects;
 
 namespace Elronix.Pages.Rutines
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RutineManagementPage : ContentPage
     {
         private sealed partial class ExerciseSetCellTemplate
@@ -54,7 +53,7 @@ namespace Elronix.Pages.Rutines
                                         FontAttributes = FontAttributes.Bold,
                                         VerticalTextAlignment = TextAlignment.Center,
                                         HorizontalOptions = LayoutOptions.Start,
-                                    }, Label.TextProperty, nameof(Models.Exercises.ExerciseSetDisplay.Index)),
+                                    }, Label.TextProperty, nameof(ViewModels.Shared.SeriesViewModel.Index)),
 
                                     new Label()
                                     {
@@ -82,7 +81,7 @@ namespace Elronix.Pages.Rutines
                                                 TextColor = (Color)Application.Current.Resources["WindowTextColor"],
                                                 VerticalTextAlignment = TextAlignment.Center,
                                                 Margin = new Thickness(0),
-                                            }, Label.TextProperty, nameof(Models.Exercises.ExerciseSetDisplay.WeightUnit), "{0}:"),
+                                            }, Label.TextProperty, nameof(ViewModels.Shared.SeriesViewModel.WeightUnit), "{0}:"),
 
                                             Bind(new WorkoutEntry()
                                             {
@@ -93,9 +92,9 @@ namespace Elronix.Pages.Rutines
                                                 WidthRequest = 45,
                                                 FontSize = 18,
                                                 FontAttributes = FontAttributes.Bold
-                                            }, Entry.TextProperty, nameof(Models.Exercises.ExerciseSetDisplay.Weight))
+                                            }, Entry.TextProperty, nameof(ViewModels.Shared.SeriesViewModel.Weight))
                                         }
-                                    }, StackLayout.IsVisibleProperty, nameof(Models.Exercises.ExerciseSetDisplay.ExerciseWeightVisibility)),
+                                    }, StackLayout.IsVisibleProperty, nameof(ViewModels.Shared.SeriesViewModel.ExerciseWeightVisibility)),
                                     //second space used for repeat exercises
                                     Bind(new StackLayout()
                                     {
@@ -128,9 +127,9 @@ namespace Elronix.Pages.Rutines
                                                 WidthRequest = 35,
                                                 FontAttributes = FontAttributes.Bold,
                                                 Margin = new Thickness(0, 0, 20, -3)
-                                            }, Entry.TextProperty, nameof(Models.Exercises.ExerciseSetDisplay.Repeat))
+                                            }, Entry.TextProperty, nameof(ViewModels.Shared.SeriesViewModel.Repeat))
                                         }
-                                    }, StackLayout.IsVisibleProperty, nameof(Models.Exercises.ExerciseSetDisplay.ExerciseRepeatsVisibility)),
+                                    }, StackLayout.IsVisibleProperty, nameof(ViewModels.Shared.SeriesViewModel.ExerciseRepeatsVisibility)),
                                     //third space used for time exercises
                                     Bind(new StackLayout()
                                     {
@@ -160,9 +159,9 @@ namespace Elronix.Pages.Rutines
                                                 WidthRequest = 35,
                                                 FontAttributes = FontAttributes.Bold,
                                                 Margin = new Thickness(0, 0, 20, -3)
-                                            }, Entry.TextProperty, nameof(Models.Exercises.ExerciseSetDisplay.Time))
+                                            }, Entry.TextProperty, nameof(ViewModels.Shared.SeriesViewModel.Time))
                                         }
-                                    }, StackLayout.IsVisibleProperty, nameof(Models.Exercises.ExerciseSetDisplay.ExerciseTimeVisibility)),
+                                    }, StackLayout.IsVisibleProperty, nameof(ViewModels.Shared.SeriesViewModel.ExerciseTimeVisibility)),
                                 }
                             },
 
@@ -171,7 +170,7 @@ namespace Elronix.Pages.Rutines
                                 HeightRequest = 1,
                                 Margin = new Thickness(10, 0, 10, 0),
                                 BackgroundColor = (Color)Application.Current.Resources["TextOnTheBackgroundColor"]
-                            }, BoxView.IsVisibleProperty, nameof(Models.Exercises.ExerciseSetDisplay.ShowExerciseSeparator)),
+                            }, BoxView.IsVisibleProperty, nameof(ViewModels.Shared.SeriesViewModel.ShowExerciseSeparator)),
                         }
                     }
                 };

@@ -15,6 +15,7 @@ namespace Elronix.Pages.Rutines
         public RutineManagementPage(AddOrEditRutineViewModel rutineViewModel)
         {
             InitializeComponent();
+            ExerciseListView.ItemTemplate = new DataTemplate(new ExerciseSetCellTemplate().LoadDataTemplate);
             BindingContext = new RutineManagementViewModel(Navigation, rutineViewModel);
             
             MessagingCenter.Subscribe<ScroolExerciseToBottom>(this, Constrant.ScroolListViewToBottom, (RoutineExercise) => scroolRoutineConcrete(RoutineExercise));

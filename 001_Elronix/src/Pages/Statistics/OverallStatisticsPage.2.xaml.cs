@@ -6,12 +6,40 @@ using Xamarin.Forms.Xaml;
 
 namespace Elronix.Pages.Statistics
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OverallStatisticsPage : ContentPage
     {
-        public OverallStatisticsPage()
+        /// <summary>
+        /// Loads a template of this page for the code-built page: the chart labels (ke, kf, kg) and
+        /// the statistic tiles (kh).
+        /// </summary>
+        private abstract class TemplateLoader
         {
-            InitializeComponent();
+            internal object[] parentValues;
+            internal OverallStatisticsPage root;
+
+            protected abstract DataTemplate Template { get; }
+
+            internal object LoadDataTemplate() => Template.CreateContent();
+        }
+
+        private sealed class ke : TemplateLoader
+        {
+            protected override DataTemplate Template => root.ExercisesAmountTemplate;
+        }
+
+        private sealed class kf : TemplateLoader
+        {
+            protected override DataTemplate Template => root.SeriesAmountTemplate;
+        }
+
+        private sealed class kg : TemplateLoader
+        {
+            protected override DataTemplate Template => root.LoadAmountTemplate;
+        }
+
+        private sealed class kh : TemplateLoader
+        {
+            protected override DataTemplate Template => root.CreateStatisticItemTemplate();
         }
 
         /// <summary>

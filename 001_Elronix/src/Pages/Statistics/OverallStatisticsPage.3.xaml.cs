@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Elronix.Pages.Statistics
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OverallStatisticsPage : ContentPage
     {
         /// <summary>

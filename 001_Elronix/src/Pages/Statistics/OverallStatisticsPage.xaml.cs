@@ -16,6 +16,8 @@ namespace Elronix.Pages.Statistics
         /// </summary>
         private readonly string normalColor = "707070";
         private readonly string activeColor = "A8A8A8";
+        private Button DayButton, MonthButton, YearButton, AllButton;
+        private Label leftArrowButton, rightArrowButton;
         
         public OverallStatisticsPage()
         {

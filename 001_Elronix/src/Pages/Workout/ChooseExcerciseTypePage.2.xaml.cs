@@ -8,23 +8,17 @@ namespace Elronix.Pages.Workout
 {
     public partial class ChooseExcerciseTypePage : ContentPage
     {
-        public ChooseExcerciseTypePage()
-        {
-            InitializeComponent();
-            BindingContext = new ChooseExerciseTypesViewModel();
-        }
-
         private void InitializeComponent()
         {
             Resources = new ResourceDictionary();
 
             var bodyPartImageStyle = new Style(typeof(Frame));
             bodyPartImageStyle.Setters.Add(new Setter { Property = Frame.CornerRadiusProperty, Value = 15f });
-            bodyPartImageStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(0, 5, 0, 5) });
+            bodyPartImageStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(0, 5, 0, 5) });
             bodyPartImageStyle.Setters.Add(new Setter { Property = View.MarginProperty, Value = new Thickness(6) });
             bodyPartImageStyle.Setters.Add(new Setter { Property = Frame.HasShadowProperty, Value = true });
             bodyPartImageStyle.Setters.Add(new Setter { Property = Frame.BorderColorProperty, Value = FindResource("BorderColor") });
-            bodyPartImageStyle.Setters.Add(new Setter { Property = Layout.IsClippedToBoundsProperty, Value = true });
+            bodyPartImageStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.IsClippedToBoundsProperty, Value = true });
             Resources.Add("bodyPartImageStyle", bodyPartImageStyle);
 
             var muscleDescriptionLabel = new Style(typeof(Label));

@@ -3,15 +3,19 @@ using Elronix.Domain;
 using Elronix.Resources;
 using Xamarin.Forms.Xaml;
 using System.Runtime.CompilerServices;
-using Elronix.Pages.Base;
 using Elronix.Services;
 using Elronix.Controls;
 
 namespace Elronix.Pages.Workout
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SavedWorkoutsPage : ContentPage
     {
+        private SavedWorkoutsPage PreparedWorkoutPage;
+
+        private object LoadGroupHeaderTemplate() => CreateSavedWorkoutCell();
+
+        private object LoadRutineTemplate() => CreateExerciseTemplate().CreateContent();
+
         /// <summary>
         /// Builds the page in code: page-local styles go into Resources first, because later
         /// lookups and dynamic style references read them by key.
@@ -32,7 +36,7 @@ namespace Elronix.Pages.Workout
             resources.Add("TabsLabel", tabsLabelStyle);
 
             var tabsFrameStyle = new Style(typeof(Frame));
-            tabsFrameStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(0) });
+            tabsFrameStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(0) });
             tabsFrameStyle.Setters.Add(new Setter { Property = VisualElement.OpacityProperty, Value = 0.9 });
             tabsFrameStyle.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = GetResource<Color>("BackgroundColor") });
             resources.Add("TabsFrame", tabsFrameStyle);

@@ -1,38 +1,19 @@
-using Elronix.Events;
-using Elronix.Models;
-using Rg.Plugins.Popup.Services;
 using R=Elronix.Resources.AppResources;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Elronix.ViewModels.Workout;
-using Elronix.Utils;
 using Elronix.Services;
-using Elronix.Domain.Entities;
 
 namespace Elronix.Pages.Workout
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SavedWorkoutsPage : ContentPage
     {
-        private Routine _models;
+        private Domain.Rutine _models;
 
-        public SavedWorkoutsPage()
-        {
-            InitializeComponent();
-        }
-
-        public Routine RoutineModels
+        public Domain.Rutine RoutineModels
         {
             get => _models;
             set => _models = value;
-        }
-
-        /// <summary>
-        /// Reloads every time the page appears, so returning from another page shows current data.
-        /// </summary>
-        protected override void OnAppearing()
-        {
-            loadWorkouts();
         }
 
         private DataTemplate CreateExerciseTemplate()

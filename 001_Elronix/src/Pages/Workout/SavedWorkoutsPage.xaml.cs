@@ -1,4 +1,3 @@
-using Elronix.Model.Routines;
 using Elronix.ViewModels.Workout;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

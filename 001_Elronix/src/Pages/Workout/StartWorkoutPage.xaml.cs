@@ -2,7 +2,6 @@ using Elronix.ViewModels.Workout;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Elronix.Resources;
-using Xamarin.CommunityToolkit.Core;
 
 namespace Elronix.Pages.Workout
 {

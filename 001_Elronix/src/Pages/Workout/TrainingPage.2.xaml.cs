@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Elronix.Pages.Workout
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TrainingPage : ContentPage
     {
         private sealed partial class ExerciseTemplateLoader

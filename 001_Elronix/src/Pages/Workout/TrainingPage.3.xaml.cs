@@ -6,9 +6,9 @@ namespace Elronix.Pages.Workout
 {
 	public partial class TrainingPage : ContentPage
 	{
-		private sealed partial class jz
+		private sealed partial class ExerciseTemplateLoader
 		{
-			internal sealed partial class ka
+			internal sealed partial class SeriesTemplateLoader
 			{
 				/// <summary>
 				/// Builds one cell per set row. Any binding path that is missing on the item leaves

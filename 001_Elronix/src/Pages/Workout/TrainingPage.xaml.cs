@@ -1,4 +1,3 @@
-using Entry = Elronix.ViewModels.Shared.Entry;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Elronix.ViewModels.Workout;
@@ -14,6 +13,7 @@ namespace Elronix.Pages.Workout
         public TrainingPage(WorkoutViewModel workout)
         {
             InitializeComponent();
+            ExercisesCarousel.ItemTemplate = new DataTemplate(new ExerciseTemplateLoader { root = this }.LoadDataTemplate);
 
             BindingContext = new TrainingViewModel(Navigation, workout);
         }

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Elronix.Pages.Workout
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class WorkoutDetailsPage : ContentPage
     {
         private DataTemplate CreateExerciseItemTemplate()

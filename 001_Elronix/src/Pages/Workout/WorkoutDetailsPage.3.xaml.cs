@@ -1,15 +1,12 @@
 using Elronix.Controls;
-using Elronix.Models;
 using Elronix.Resources;
 using Elronix.ViewModels;
-using Syncfusion.DataSource;
 using Syncfusion.ListView.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace Elronix.Pages.Workout
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class WorkoutDetailsPage : ContentPage
     {
         public WorkoutDetailsPage()
@@ -17,6 +14,11 @@ namespace Elronix.Pages.Workout
             // InitializeComponent builds the list and its row template from the compiled XAML;
             // skip it and the page stays empty.
             InitializeComponent();
+        }
+
+        public WorkoutDetailsPage(Domain.Workout workout, string title, bool summary) : this()
+        {
+            BindingContext = new ViewModels.Workout.WorkoutDetailsViewModel(Navigation, workout, title, summary);
         }
     }
 }

@@ -3,12 +3,8 @@ using Microsoft.AppCenter.Analytics;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Elronix.Models;
 using Elronix.Services;
 using Elronix.Resources;
-using Elronix.UniqueInstances;
-using Elronix.AuxiliaryClasses;
-using Elronix.AuxiliaryClasses.NamedInstances;
 
 namespace Elronix.Pages.Workout
 {
@@ -39,14 +35,14 @@ namespace Elronix.Pages.Workout
 
             // The value is used directly as a width in device-independent units, so it must
             // already be scaled to the room the bar may take.
-            Percantage.SetBinding(BoxView.WidthRequestProperty, nameof(VolumeNameValue.PercantageValue));
+            Percantage.SetBinding(BoxView.WidthRequestProperty, nameof(ViewModels.Workout.ExerciseWeightStatistic.PercantageValue));
 
             Label Value = new Label()
             {
                 VerticalTextAlignment = TextAlignment.Center
             };
 
-            Value.SetBinding(Label.TextProperty, nameof(VolumeNameValue.Value));
+            Value.SetBinding(Label.TextProperty, nameof(ViewModels.Workout.ExerciseWeightStatistic.Value));
             return new ViewCell
             {
                 View = new StackLayout

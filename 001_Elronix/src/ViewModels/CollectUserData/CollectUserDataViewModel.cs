@@ -3,8 +3,6 @@ using Elronix.Domain;
 using Elronix.Enums;
 using Elronix.Extensions;
 using Elronix.Helpers;
-using Elronix.Navigation;
-using Elronix.Pages.Main;
 using Elronix.Resources;
 using System;
 using System.Collections.Generic;

@@ -15,7 +15,6 @@ using Elronix.Services;
 using Elronix.ViewModels.Premium;
 using Elronix.ViewModels.Rutines;
 using Elronix.ViewModels.Shared;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using XF.Material.Forms.Models;
 
@@ -30,7 +29,7 @@ namespace Elronix.ViewModels.History
 		private DateTime _day;
 		private bool _showSeriesButtons;
 
-		private Workout _workout;
+		private Domain.Workout _workout;
 
 		public ObservableCollection<RutineExcerciseViewModel> Exercises { get; private set; }
 		public List<string> ExerciseActions { get; } = new List<string>() { AppResources.RemoveExcercise };
@@ -168,7 +167,7 @@ namespace Elronix.ViewModels.History
 			if (confirmation)
 			{
 				var title = !string.IsNullOrEmpty(Title) ? Title : AppResources.Workout + " - " + Day.Date.ToString("dd.MM.yy", CultureInfo.CurrentCulture);
-				_workout = new Workout(title);
+				_workout = new Domain.Workout(title);
 				_workout.IsFinished = true;
 				_workout.Notes = Notes;
 

@@ -129,7 +129,7 @@ namespace Elronix.ViewModels.History
 			var workout = new System.Collections.Generic.List<WorkoutBasicDataViewModel>();
 			// Sorting by EndDate before grouping keeps months in first-seen order, newest first;
 			// the key is month then year, e.g. "032024" for March 2024, so years never merge.
-			var collectedWorkouts = DatabaseManagerSingleton.Instance.GetAll<Workout>(w => w.IsFinished)
+			var collectedWorkouts = DatabaseManagerSingleton.Instance.GetAll<Domain.Workout>(w => w.IsFinished)
 				.OrderByDescending(w => w.EndDate)
 				.GroupBy(w => $"{w.StartDate.Month.ToString(System.Globalization.CultureInfo.InvariantCulture).PadLeft(2, '0')}{w.StartDate.Year}");
 
@@ -153,7 +153,7 @@ namespace Elronix.ViewModels.History
 			ShowNoWorkoutText = CollectedMonthWorkouts.Count <= 0;
 		}
 
-		private static WorkoutBasicDataViewModel MapWorkoutToBasicWorkout(Workout workout) => new WorkoutBasicDataViewModel
+		private static WorkoutBasicDataViewModel MapWorkoutToBasicWorkout(Domain.Workout workout) => new WorkoutBasicDataViewModel
 		{
 			Id = workout.Id,
 			Title = workout.Title?.ToUpper(System.Globalization.CultureInfo.InvariantCulture),
@@ -166,7 +166,7 @@ namespace Elronix.ViewModels.History
 		{
 			if (workoutBasicData != null)
 			{
-				var workout = DatabaseManagerSingleton.Instance.Get<Workout>(workoutBasicData.Id);
+				var workout = DatabaseManagerSingleton.Instance.Get<Domain.Workout>(workoutBasicData.Id);
 				if (workout != null)
 				{
 					// Exercises with no sets are dropped from the loaded workout before it is

@@ -39,7 +39,7 @@ namespace Elronix.ViewModels.Rutines
         /// <summary>
         /// Sets are renumbered from 1 in list order, overwriting any index they carried.
         /// </summary>
-        public RutineExcerciseViewModel(ObservableCollection<SeriesViewModel> seriesList, Excercise excercise, int workoutExcerciseId)
+        public RutineExcerciseViewModel(ObservableCollection<SeriesViewModel> seriesList, Excercise excercise, int workoutExcerciseId = 0)
         {
             Excercise = excercise;
             if (excercise != null)

@@ -1,4 +1,3 @@
-using Elronix.Data.Cache;
 using Elronix.Domain;
 using Elronix.Pages.Workout;
 using System;

@@ -1,5 +1,4 @@
 using Elronix.Data;
-using Elronix.Data.Cache;
 using Elronix.Domain;
 using Elronix.ViewModels.Excercises;
 using System;

@@ -11,12 +11,12 @@ namespace Elronix.ViewModels.Shared
     /// </summary>
     public class WorkoutViewModel : ObservableCollection<ExerciseViewModel>
     {
-        protected Workout Workout { get; set; }
+        protected Domain.Workout Workout { get; set; }
         public int WorkoutId { get; set; }
         public DateTime StartDate { get; set; }
         public string Name { get; set; }
 
-        public WorkoutViewModel(Workout workout)
+        public WorkoutViewModel(Domain.Workout workout)
         {
             Workout = workout;
             if (Workout != null)

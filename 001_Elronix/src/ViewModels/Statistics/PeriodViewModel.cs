@@ -120,7 +120,7 @@ namespace Elronix.ViewModels.Statistics
 
         private void SetPeriod(PeriodChange change)
         {
-            if (change == PeriodChange.Next)
+            if (change == PeriodChange.Up)
             {
                 SetCurrentPeriodDate(1);
             }
