@@ -1,7 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Linq;
 using Elronix.Data;
+using Elronix.Domain;
+using Elronix.ViewModels.CollectUserData;
+using Elronix.ViewModels.Shared;
+using Xamarin.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -31,6 +37,38 @@ namespace Elronix.Tests
 
         /// <summary>Starts the app as the host does.</summary>
         protected static App StartApp() => Host.Program.Start();
+
+        /// <summary>Starts the app and answers the first-run questions with their defaults.</summary>
+        protected static TabbedPage StartAppPastFirstRun()
+        {
+            var main = (TabbedPage)StartApp().MainPage;
+            if (main.Navigation.ModalStack.Count > 0)
+            {
+                ((CollectUserDataViewModel)main.Navigation.ModalStack[0].BindingContext).SetUserPersonalDataCommand.Execute(null);
+            }
+            return main;
+        }
+
+        /// <summary>The page on top of a tab: its navigation stack, or a page shown modally above it.</summary>
+        protected static Page Top(TabbedPage main, int tab)
+        {
+            var modals = main.Navigation.ModalStack;
+            return modals.Count > 0 ? modals[modals.Count - 1] : ((NavigationPage)main.Children[tab]).CurrentPage;
+        }
+
+        /// <summary>The elements of that type below an element, depth first.</summary>
+        protected static IEnumerable<T> Find<T>(Element element) =>
+            element.LogicalChildren.SelectMany(child => (child is T found ? new[] { found } : Enumerable.Empty<T>()).Concat(Find<T>(child)));
+
+        protected static T Context<T>(TabbedPage main, int tab) => (T)Top(main, tab).BindingContext;
+
+        /// <summary>Adds an exercise through the exercise type chooser and the exercise list.</summary>
+        protected static void ChooseExercise(TabbedPage main, int tab, ExcerciseType type, string name)
+        {
+            Context<ChoseExcerciseTypeViewModel>(main, tab).ChooseExerciseCommand.Execute(type);
+            var list = Context<AddExcerciseViewModel>(main, tab);
+            list.AddCommand.Execute(list.ExercisesDetails.Single(e => e.Name == name));
+        }
 
         /// <summary>Drops the open database, as a new start of the app does.</summary>
         protected static void Reopen()

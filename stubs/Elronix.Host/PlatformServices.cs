@@ -3,7 +3,9 @@
 // queues that a test or the caller fills (stand-in for a person's tap).
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
@@ -22,7 +24,44 @@ namespace Elronix.Host
 
         public string RuntimePlatform => Device.Android;
 
-        public void BeginInvokeOnMainThread(Action action) => action();
+        [ThreadStatic]
+        private static int _working;
+
+        [ThreadStatic]
+        private static Queue<Action> _afterWork;
+
+        /// <summary>
+        /// Runs the action at once; what the platform finishes later (the end of a page's
+        /// animation) runs when the outermost action is done, as on a phone's main thread.
+        /// </summary>
+        public void BeginInvokeOnMainThread(Action action)
+        {
+            _working++;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                if (--_working == 0)
+                {
+                    while (_afterWork?.Count > 0)
+                    {
+                        _afterWork.Dequeue()();
+                    }
+                }
+            }
+        }
+
+        internal static void AfterCurrentWork(Action action)
+        {
+            if (_working == 0)
+            {
+                action();
+                return;
+            }
+            (_afterWork = _afterWork ?? new Queue<Action>()).Enqueue(action);
+        }
 
         public Ticker CreateTicker() => new TimerTicker();
 
@@ -93,6 +132,106 @@ namespace Elronix.Host
     public class SystemResourcesProvider : ISystemResourcesProvider
     {
         public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+    }
+
+    /// <summary>
+    /// The platform's layer of modal pages: a page leaves the stack at once, and its pop finishes
+    /// when the main thread is done with its current work, as after the page's animation.
+    /// </summary>
+    internal sealed class ModalLayer : INavigation
+    {
+        private readonly List<Page> _modals = new List<Page>();
+
+        public IReadOnlyList<Page> ModalStack => _modals.ToList();
+
+        public IReadOnlyList<Page> NavigationStack => new List<Page>();
+
+        public Task PushModalAsync(Page page) => PushModalAsync(page, true);
+
+        public Task PushModalAsync(Page page, bool animated)
+        {
+            _modals.Add(page);
+            return Task.CompletedTask;
+        }
+
+        public Task<Page> PopModalAsync() => PopModalAsync(true);
+
+        public Task<Page> PopModalAsync(bool animated)
+        {
+            var page = _modals[_modals.Count - 1];
+            _modals.RemoveAt(_modals.Count - 1);
+            var popped = new TaskCompletionSource<Page>();
+            PlatformServices.AfterCurrentWork(() => popped.SetResult(page));
+            return popped.Task;
+        }
+
+        public void InsertPageBefore(Page page, Page before) => throw new NotSupportedException();
+
+        public Task<Page> PopAsync() => throw new NotSupportedException();
+
+        public Task<Page> PopAsync(bool animated) => throw new NotSupportedException();
+
+        public Task PopToRootAsync() => throw new NotSupportedException();
+
+        public Task PopToRootAsync(bool animated) => throw new NotSupportedException();
+
+        public Task PushAsync(Page page) => throw new NotSupportedException();
+
+        public Task PushAsync(Page page, bool animated) => throw new NotSupportedException();
+
+        public void RemovePage(Page page) => throw new NotSupportedException();
+    }
+
+    /// <summary>
+    /// What the platform does for the pages it shows: each page is given a platform (so that its
+    /// alerts are sent), and the page that comes on screen gets its appearing, the one that leaves
+    /// its disappearing.
+    /// </summary>
+    internal static class Screen
+    {
+        private static readonly PropertyInfo PlatformEnabled = typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+
+        internal static void Show(Application app)
+        {
+            app.NavigationProxy.Inner = new ModalLayer();
+            app.DescendantAdded += (sender, e) => Enable(e.Element as Page);
+            app.ModalPushed += (sender, e) => Replace(null, e.Modal);
+            app.ModalPopped += (sender, e) => e.Modal.SendDisappearing();
+            Enable(app.MainPage);
+            app.MainPage.SendAppearing();
+        }
+
+        private static void Replace(Page leaving, Page coming)
+        {
+            leaving?.SendDisappearing();
+            Enable(coming);
+            coming?.SendAppearing();
+        }
+
+        private static void Enable(Page page)
+        {
+            if (page == null || page.IsPlatformEnabled)
+            {
+                return;
+            }
+            PlatformEnabled.SetValue(page, true);
+            if (page is NavigationPage navigation)
+            {
+                var current = navigation.CurrentPage;
+                navigation.Pushed += (sender, e) => { Replace(current, e.Page); current = e.Page; };
+                navigation.Popped += (sender, e) => { Replace(e.Page, navigation.CurrentPage); current = navigation.CurrentPage; };
+                navigation.PoppedToRoot += (sender, e) => { Replace(current, navigation.CurrentPage); current = navigation.CurrentPage; };
+            }
+            if (page is TabbedPage tabs)
+            {
+                var current = tabs.CurrentPage;
+                tabs.CurrentPageChanged += (sender, e) => { Replace(current, tabs.CurrentPage); current = tabs.CurrentPage; };
+            }
+            foreach (var child in page.LogicalChildren.OfType<Page>())
+            {
+                Enable(child);
+            }
+        }
     }
 
     /// <summary>Answers of a person to alerts and action sheets, taken in order.</summary>

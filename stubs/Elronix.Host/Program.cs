@@ -28,6 +28,7 @@ namespace Elronix.Host
             var app = new App();
             Application.Current = app;
             app.SendStart();
+            Screen.Show(app);
             return app;
         }
 
