@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Linq;
 using Elronix.Data;
 using Elronix.Domain;
+using Elronix.Enums;
+using Elronix.Helpers;
 using Elronix.ViewModels.CollectUserData;
 using Elronix.ViewModels.Shared;
 using Xamarin.Forms;
@@ -68,6 +70,25 @@ namespace Elronix.Tests
             Context<ChoseExcerciseTypeViewModel>(main, tab).ChooseExerciseCommand.Execute(type);
             var list = Context<AddExcerciseViewModel>(main, tab);
             list.AddCommand.Execute(list.ExercisesDetails.Single(e => e.Name == name));
+        }
+
+        /// <summary>A finished workout stored as finishing a training stores it, with its statistics and records.</summary>
+        protected static Workout FinishedWorkout(DateTime end, params (ExcerciseName name, uint reps, double weight)[] sets)
+        {
+            var workout = new Workout("test") { StartDate = end.AddHours(-1), EndDate = end, IsFinished = true };
+            foreach (var group in sets.GroupBy(s => s.name))
+            {
+                var name = group.Key;
+                var exercise = new WorkoutExcercise(DatabaseManagerSingleton.Instance.Get<Excercise>(e => e.Name == name).Id);
+                exercise.Series.AddRange(group.Select(s => new Series(s.reps, s.weight) { IsFinished = true }));
+                workout.Excercises.Add(exercise);
+            }
+            DatabaseManagerSingleton.Instance.Add(workout);
+            var statistics = WorkoutStatisticHelper.CreateWorkoutStatictics(workout, DatabaseManagerSingleton.Instance.GetAll<Excercise>().ToList());
+            statistics.Date = workout.EndDate;
+            DatabaseManagerSingleton.Instance.Add(statistics);
+            RecordsHelper.UpdateRecordsAfterWorkout(workout);
+            return workout;
         }
 
         /// <summary>Drops the open database, as a new start of the app does.</summary>

@@ -15,20 +15,6 @@ namespace Elronix.Tests
     {
         private static DatabaseManagerSingleton Db => DatabaseManagerSingleton.Instance;
 
-        private static Workout FinishedWorkout(DateTime end, params (ExcerciseName name, uint reps, double weight)[] sets)
-        {
-            var workout = new Workout("test") { StartDate = end.AddHours(-1), EndDate = end, IsFinished = true };
-            foreach (var group in sets.GroupBy(s => s.name))
-            {
-                var name = group.Key;
-                var exercise = new WorkoutExcercise(Db.Get<Excercise>(e => e.Name == name).Id);
-                exercise.Series.AddRange(group.Select(s => new Series(s.reps, s.weight) { IsFinished = true }));
-                workout.Excercises.Add(exercise);
-            }
-            Db.Add(workout);
-            return workout;
-        }
-
         [Fact]
         public void NewDataFolderIsSeeded()
         {
@@ -94,9 +80,6 @@ namespace Elronix.Tests
         public void WorkoutReadsBackWholeAndIsDeletedWithEverythingItOwns()
         {
             var workout = FinishedWorkout(DateTime.Now, (ExcerciseName.BarbellBenchPress, 10, 50), (ExcerciseName.BarbellBenchPress, 8, 60), (ExcerciseName.Pushup, 20, 0));
-            var statistics = WorkoutStatisticHelper.CreateWorkoutStatictics(workout, Db.GetAll<Excercise>().ToList());
-            Db.Add(statistics);
-            RecordsHelper.UpdateRecordsAfterWorkout(workout);
 
             var read = Db.GetSingleWorkout(workout.Id);
             Assert.Equal(new[] { 2, 1 }, read.Excercises.Select(e => e.Series.Count));

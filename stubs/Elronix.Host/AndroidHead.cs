@@ -57,11 +57,6 @@ namespace Elronix.Host
     {
         private CancellationTokenSource _cancellation;
 
-        public TimerService()
-        {
-            MessagingCenter.Subscribe<UpdateTimerNotificationMessage>(this, Constrant.UpdateTimerNotificationMessage, message => NotifiedTime = message.Time);
-        }
-
         /// <summary>The time the service's notification shows.</summary>
         public int NotifiedTime { get; private set; }
 
@@ -71,6 +66,8 @@ namespace Elronix.Host
         public void StartTimer(int time)
         {
             _cancellation = new CancellationTokenSource();
+            MessagingCenter.Unsubscribe<UpdateTimerNotificationMessage>(this, Constrant.UpdateTimerNotificationMessage);
+            MessagingCenter.Subscribe<UpdateTimerNotificationMessage>(this, Constrant.UpdateTimerNotificationMessage, message => NotifiedTime = message.Time);
             var token = _cancellation.Token;
             Countdown = new CountdownTimer().RunCounter(time, token).ContinueWith(_ =>
             {

@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Linq;
+using System.Reflection;
 using Elronix.Data;
 using Elronix.Helpers;
 using Elronix.Services;
@@ -19,12 +21,17 @@ namespace Elronix.Host
             DependencyService.Register<ITimerService, TimerService>();
             DependencyService.Register<INotificationHelper, NotificationHelper>();
             DependencyService.Register<IInterstitalAdsService, InterstitalAdsService>();
-            UserAnswers.Listen();
         }
 
-        /// <summary>Creates and starts the app as the Android head does.</summary>
+        /// <summary>
+        /// Creates and starts the app as the Android head does, in a fresh process: nothing is
+        /// subscribed to the messaging center but the platform's alerts.
+        /// </summary>
         public static App Start()
         {
+            var subscriptions = typeof(MessagingCenter).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Single(f => f.Name == "_subscriptions");
+            ((IDictionary)subscriptions.GetValue(MessagingCenter.Instance)).Clear();
+            UserAnswers.Listen();
             var app = new App();
             Application.Current = app;
             app.SendStart();

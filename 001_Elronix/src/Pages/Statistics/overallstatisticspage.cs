@@ -135,7 +135,7 @@ namespace Elronix.Pages.Statistics {
 
             leftArrowButton = new Label {
                 StyleId = "leftArrowButton",
-                FontFamily = (string)LookupResource("MaterialFontFamily"),
+                FontFamily = (OnPlatform<string>)LookupResource("MaterialFontFamily"),
                 Margin = new Thickness(15, 0, 0, 0),
                 HorizontalTextAlignment = TextAlignment.Start,
                 FontSize = 28,
@@ -164,7 +164,7 @@ namespace Elronix.Pages.Statistics {
 
             rightArrowButton = new Label {
                 StyleId = "rightArrowButton",
-                FontFamily = (string)LookupResource("MaterialFontFamily"),
+                FontFamily = (OnPlatform<string>)LookupResource("MaterialFontFamily"),
                 Margin = new Thickness(0, 0, 15, 0),
                 HorizontalTextAlignment = TextAlignment.End,
                 FontSize = 28,

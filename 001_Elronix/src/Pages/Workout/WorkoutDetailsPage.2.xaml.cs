@@ -38,7 +38,7 @@ namespace Elronix.Pages.Workout
                     Margin = new Thickness(8, 0, 4, 0),
                     FontSize = 20,
                     VerticalOptions = LayoutOptions.Center,
-                    FontFamily = (string)GetResource("MaterialFontFamily")
+                    FontFamily = (OnPlatform<string>)GetResource("MaterialFontFamily")
                 };
                 // The label stays in the layout but is hidden when the item has no notes.
                 notesLabel.SetBinding(VisualElement.IsVisibleProperty, "NotesExist");

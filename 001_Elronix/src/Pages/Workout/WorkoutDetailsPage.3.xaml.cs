@@ -14,6 +14,8 @@ namespace Elronix.Pages.Workout
             // InitializeComponent builds the list and its row template from the compiled XAML;
             // skip it and the page stays empty.
             InitializeComponent();
+            ExercisesListView.GroupHeaderTemplate = CreateExerciseItemTemplate();
+            StatsListView.ItemTemplate = new DataTemplate(LoadExerciseStatsTemplate);
         }
 
         public WorkoutDetailsPage(Domain.Workout workout, string title, bool summary) : this()
