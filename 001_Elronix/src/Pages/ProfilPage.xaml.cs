@@ -1,11 +1,20 @@
+using Elronix.ViewModels.Profile;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace Elronix.Pages
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProfilPage : ContentPage
     {
+        public ProfilPage()
+        {
+            InitializeComponent();
+            BindableLayout.SetItemTemplate(RecordsLayout, CreateExerciseResultTemplate());
+            BindingContext = new ProfilViewModel(Navigation);
+        }
+
         private DataTemplate CreateExerciseResultTemplate()
         {
             // The factory runs once for each row the list creates, so every row gets its own
