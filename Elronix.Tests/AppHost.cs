@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Linq;
+using System.Threading.Tasks;
 using Elronix.Data;
 using Elronix.Domain;
 using Elronix.Enums;
@@ -56,6 +57,16 @@ namespace Elronix.Tests
         {
             var modals = main.Navigation.ModalStack;
             return modals.Count > 0 ? modals[modals.Count - 1] : ((NavigationPage)main.Children[tab]).CurrentPage;
+        }
+
+        /// <summary>Waits, for five seconds at most, until what the app does in the background is done.</summary>
+        protected static async Task Eventually(Func<bool> done)
+        {
+            for (var waited = 0; !done() && waited < 5000; waited += 20)
+            {
+                await Task.Delay(20);
+            }
+            Assert.True(done());
         }
 
         /// <summary>The elements of that type below an element, depth first.</summary>

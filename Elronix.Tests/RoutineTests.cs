@@ -129,7 +129,7 @@ namespace Elronix.Tests
             var reorder = Top(main, RoutinesTab);
 
             Find<SfListView>(reorder).Single().Drag(0, 2);
-            await Task.Delay(500);
+            await Eventually(() => editor.Exercises[2].ExcerciseName == "Barbell bench press");
             ((ReorderExercisesViewModel)reorder.BindingContext).SaveRutineCommand.Execute(null);
             editor.SaveRutineCommand.Execute(null);
 

@@ -240,6 +240,9 @@ namespace Elronix.Host
         /// <summary>Alert answers; with none queued an alert answers its accept button.</summary>
         public static ConcurrentQueue<bool> Alerts { get; } = new ConcurrentQueue<bool>();
 
+        /// <summary>The message of the last alert shown.</summary>
+        public static string LastAlert { get; private set; }
+
         /// <summary>Action sheet answers (the button's text); with none queued the sheet is cancelled.</summary>
         public static ConcurrentQueue<string> ActionSheets { get; } = new ConcurrentQueue<string>();
 
@@ -248,6 +251,7 @@ namespace Elronix.Host
             MessagingCenter.Subscribe<Page, AlertArguments>(typeof(UserAnswers), Page.AlertSignalName, (page, alert) =>
             {
                 var answer = Alerts.TryDequeue(out var queued) ? queued : alert.Accept != null;
+                LastAlert = alert.Message;
                 Console.WriteLine($"[host] alert \"{alert.Title}\": {alert.Message} -> {(answer ? alert.Accept : alert.Cancel)}");
                 alert.SetResult(answer);
             });

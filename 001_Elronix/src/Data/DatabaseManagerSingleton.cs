@@ -125,10 +125,10 @@ namespace Elronix.Data
         /// Same close, replace and reopen order as BackupData. The new instance runs the upgrade
         /// checks, so an imported file at an older version is migrated when it is opened.
         /// </summary>
-        internal void ImportBackup(FileResult fileData)
+        internal async System.Threading.Tasks.Task ImportBackup(FileResult fileData)
         {
             _connection.Close();
-            DependencyService.Get<ISQLiteDb>().ImportData(fileData);
+            await DependencyService.Get<ISQLiteDb>().ImportData(fileData).ConfigureAwait(false);
             instance = null;
             instance = new DatabaseManagerSingleton();
         }

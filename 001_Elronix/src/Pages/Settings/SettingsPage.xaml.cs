@@ -106,7 +106,7 @@ namespace Elronix.Pages.Settings
 
                         // ImportBackup runs only after both the extension check and the header
                         // check have passed.
-                        DatabaseManagerSingleton.Instance.ImportBackup(fileData);
+                        await DatabaseManagerSingleton.Instance.ImportBackup(fileData).ConfigureAwait(true);
                         ActivityIndicator.IsRunning = false;
                         ActivityIndicator.IsVisible = false;
                         await DisplayAlert(AppResources.Import, AppResources.ImportCompleted, AppResources.Ok).ConfigureAwait(true);
