@@ -33,6 +33,7 @@ namespace Elronix.Tests
             }
             DataFolder = Path.Combine(Path.GetTempPath(), "elronix-tests", GetType().Name + "-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("ELRONIX_DATA", DataFolder);
+            UserSettings.IsPremium = false;
             Reopen();
         }
 
