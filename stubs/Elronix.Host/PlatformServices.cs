@@ -215,17 +215,22 @@ namespace Elronix.Host
                 return;
             }
             PlatformEnabled.SetValue(page, true);
+            var current = (page as IPageContainer<Page>)?.CurrentPage;
+            void Switch()
+            {
+                var coming = ((IPageContainer<Page>)page).CurrentPage;
+                Replace(current, coming);
+                current = coming;
+            }
             if (page is NavigationPage navigation)
             {
-                var current = navigation.CurrentPage;
-                navigation.Pushed += (sender, e) => { Replace(current, e.Page); current = e.Page; };
-                navigation.Popped += (sender, e) => { Replace(e.Page, navigation.CurrentPage); current = navigation.CurrentPage; };
-                navigation.PoppedToRoot += (sender, e) => { Replace(current, navigation.CurrentPage); current = navigation.CurrentPage; };
+                navigation.Pushed += (sender, e) => Switch();
+                navigation.Popped += (sender, e) => Switch();
+                navigation.PoppedToRoot += (sender, e) => Switch();
             }
             if (page is TabbedPage tabs)
             {
-                var current = tabs.CurrentPage;
-                tabs.CurrentPageChanged += (sender, e) => { Replace(current, tabs.CurrentPage); current = tabs.CurrentPage; };
+                tabs.CurrentPageChanged += (sender, e) => Switch();
             }
             foreach (var child in page.LogicalChildren.OfType<Page>())
             {

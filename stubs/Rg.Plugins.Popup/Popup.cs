@@ -50,15 +50,6 @@ namespace Rg.Plugins.Popup.Pages
         /// <summary>True closes the popup.</summary>
         protected virtual bool OnBackgroundClicked() => CloseWhenBackgroundIsClicked;
 
-        /// <summary>A tap outside the popup.</summary>
-        public async Task SendBackgroundClick()
-        {
-            if (OnBackgroundClicked())
-            {
-                await Extensions.NavigationExtension.Remove(this).ConfigureAwait(false);
-            }
-        }
-
         internal async Task Show()
         {
             OnAppearingAnimationBegin();

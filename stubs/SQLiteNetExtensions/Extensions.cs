@@ -105,6 +105,9 @@ namespace SQLiteNetExtensions.Extensions
             conn.Delete(element);
         }
 
+        private static bool HasKey(TableMapping mapping, object element) =>
+            !Equals(mapping.PK.GetValue(element), Activator.CreateInstance(mapping.PK.ColumnType));
+
         /// <summary>
         /// A row whose auto-increment key is not set yet is inserted; others are replaced when asked to. The
         /// children of a one-to-many list get the parent's key, and those that left the list a NULL
@@ -113,8 +116,7 @@ namespace SQLiteNetExtensions.Extensions
         private static void Write(this SQLiteConnection conn, object element, bool replace, bool recursive)
         {
             var mapping = conn.GetMapping(element.GetType());
-            var key = mapping.PK.GetValue(element);
-            if (replace && (!mapping.PK.IsAutoInc || !Equals(key, Activator.CreateInstance(mapping.PK.ColumnType))))
+            if (replace && (!mapping.PK.IsAutoInc || HasKey(mapping, element)))
             {
                 conn.InsertOrReplace(element);
             }
@@ -122,7 +124,7 @@ namespace SQLiteNetExtensions.Extensions
             {
                 conn.Insert(element);
             }
-            key = mapping.PK.GetValue(element);
+            var key = mapping.PK.GetValue(element);
 
             foreach (var relation in Relation.Of(element.GetType()).Where(r => r.IsOneToMany && r.Property.CanWrite && r.Property.GetValue(element) != null))
             {
@@ -136,7 +138,7 @@ namespace SQLiteNetExtensions.Extensions
                     {
                         conn.Write(child, replace, true);
                     }
-                    else if (!Equals(childMapping.PK.GetValue(child), Activator.CreateInstance(childMapping.PK.ColumnType)))
+                    else if (HasKey(childMapping, child))
                     {
                         conn.Execute($"update \"{childMapping.TableName}\" set \"{foreignKey.Name}\" = ? where \"{childMapping.PK.Name}\" = ?", key, childMapping.PK.GetValue(child));
                     }

@@ -25,7 +25,6 @@ namespace Syncfusion.ListView.XForms
     public class ItemDraggingEventArgs : EventArgs
     {
         public DragAction Action { get; set; }
-        public object ItemData { get; set; }
         public int OldIndex { get; set; }
         public int NewIndex { get; set; }
     }
@@ -57,8 +56,7 @@ namespace Syncfusion.ListView.XForms
         /// <summary>A person's drag of the item at oldIndex, dropped at newIndex.</summary>
         public void Drag(int oldIndex, int newIndex)
         {
-            var item = ((IList)ItemsSource)[oldIndex];
-            ItemDragging?.Invoke(this, new ItemDraggingEventArgs { Action = DragAction.Drop, ItemData = item, OldIndex = oldIndex, NewIndex = newIndex });
+            ItemDragging?.Invoke(this, new ItemDraggingEventArgs { Action = DragAction.Drop, OldIndex = oldIndex, NewIndex = newIndex });
         }
 
         private void ItemsSourceChanged(object oldValue, object newValue)
