@@ -72,7 +72,11 @@ namespace Elronix.Tests
 
         /// <summary>The elements of that type below an element, depth first.</summary>
         protected static IEnumerable<T> Find<T>(Element element) =>
-            element.LogicalChildren.SelectMany(child => (child is T found ? new[] { found } : Enumerable.Empty<T>()).Concat(Find<T>(child)));
+            element.LogicalChildren.Concat(element is ListView { HeaderElement: Element header } ? new[] { header } : Enumerable.Empty<Element>())
+                .SelectMany(child => (child is T found ? new[] { found } : Enumerable.Empty<T>()).Concat(Find<T>(child)));
+
+        /// <summary>The texts of the labels below an element, as the page shows them.</summary>
+        protected static string[] Texts(Element element) => Find<Label>(element).Select(label => label.Text).ToArray();
 
         protected static T Context<T>(TabbedPage main, int tab) => (T)Top(main, tab).BindingContext;
 

@@ -62,7 +62,8 @@ namespace Elronix.Tests
         {
             FinishedWorkout(DateTime.Now, (ExcerciseName.BarbellBenchPress, 10, 50), (ExcerciseName.BarbellBenchPress, 5, 70));
 
-            var details = OpenDetails(OpenHistory(), 0);
+            var main = OpenHistory();
+            var details = OpenDetails(main, 0);
 
             Assert.Equal(2, details.SeriesCount);
             Assert.Equal("15", details.RepsAmount);
@@ -70,6 +71,10 @@ namespace Elronix.Tests
             Assert.Equal("70 kg", details.MaxLiftedLoad);
             Assert.Equal("70 kg", details.Records.Single().ExcerciseResult);
             Assert.Equal(2, details.Excercises.Single().Count);
+            var statistics = Find<Xamarin.CommunityToolkit.UI.Views.Expander>(Top(main, HistoryTab)).Single();
+            Assert.False(statistics.Content.IsVisible);
+            statistics.IsExpanded = true;
+            Assert.True(details.ShowWeightStatistic && statistics.Content.IsVisible);
         }
 
         [Fact]
@@ -85,7 +90,7 @@ namespace Elronix.Tests
 
             Assert.Equal(12u, DatabaseManagerSingleton.Instance.GetSingleWorkout(workout.Id).Excercises[0].Series[0].Repeat);
             Assert.Equal(600, DatabaseManagerSingleton.Instance.GetWorkoutStatisticByWorkoutId(workout.Id).WeightedLoadTotal);
-            Assert.Equal("12", Context<WorkoutDetailsViewModel>(main, HistoryTab).RepsAmount);
+            Assert.Contains("12", Texts(Top(main, HistoryTab)));
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace Elronix.Tests
             var stored = DatabaseManagerSingleton.Instance.GetAll<Profil>().Single();
             Assert.Equal((82.5, Goal.Mass), (stored.Weight, stored.Goal));
             Assert.Equal(Goal.Mass.GetDescription(), profile.Goal);
-            Assert.Equal(82.5, profile.Profil.Weight);
+            Assert.Contains("82.5", Texts(Top(main, ProfileTab)));
         }
 
         [Fact]
@@ -53,7 +53,13 @@ namespace Elronix.Tests
 
             var stored = DatabaseManagerSingleton.Instance.GetAll<Measurement>().Single();
             Assert.Equal((2d, 0d), (stored.Chest, stored.Calf));
-            Assert.Equal(2, profile.Measurement.Chest);
+            Assert.Contains("2", Texts(Top(main, ProfileTab)));
+
+            profile.EditMeasurementsCommand.Execute(null);
+            edit = Context<EditMeasurementsViewModel>(main, ProfileTab);
+            edit.IncreaseMeasurement.Execute("Chest");
+            edit.SaveMeasurementsCommand.Execute(null);
+            Assert.Contains("3", Texts(Top(main, ProfileTab)));
         }
 
         [Fact]
@@ -85,6 +91,9 @@ namespace Elronix.Tests
             records.RemoveRecordCommand.Execute(records.RecordsList.Single());
             Assert.Empty(DatabaseManagerSingleton.Instance.GetAll<Domain.Record>());
             Assert.Empty(profile.Records);
+
+            FinishedWorkout(new DateTime(2026, 3, 5), (ExcerciseName.BarbellBenchPress, 3, 90));
+            Assert.Contains("05.03.26", Texts(main.Children[ProfileTab]));
         }
     }
 }

@@ -50,7 +50,7 @@ namespace Elronix.Helpers
                             // A zero result never creates a record.
                             if (result > 0)
                             {
-                                var record = new Record(workout, exerciseDetail, (double)result);
+                                var record = new Record(workout, exerciseDetail, (double)result) { Date = workout.EndDate };
                                 DatabaseManagerSingleton.Instance.Add(record);
                                 // Added to the in-memory list so a later exercise with the same
                                 // name in this workout updates it instead of adding a duplicate.

@@ -20,7 +20,11 @@ namespace Elronix.Pages.Workout
 
         public WorkoutDetailsPage(Domain.Workout workout, string title, bool summary) : this()
         {
-            BindingContext = new ViewModels.Workout.WorkoutDetailsViewModel(Navigation, workout, title, summary);
+            var viewModel = new ViewModels.Workout.WorkoutDetailsViewModel(Navigation, workout, title, summary);
+            BindingContext = viewModel;
+            // The statistics list sits in the page's header, so it is as tall as its rows.
+            StatsListView.HeightRequest = viewModel.ExcerciseWeightStatisticCount * StatsListView.RowHeight;
+            viewModel.PropertyChanged += (s, e) => StatsListView.HeightRequest = viewModel.ExcerciseWeightStatisticCount * StatsListView.RowHeight;
         }
     }
 }

@@ -25,7 +25,10 @@ namespace Elronix.ViewModels.Profile
             get => _profil;
             set
             {
-                SetValue(ref _profil, value);
+                // The edit pages send back the object they were given, so the change is raised
+                // even when the reference is the same.
+                _profil = value;
+                NotifyPropertyChanged();
                 NotifyPropertyChanged(nameof(Goal));
                 NotifyPropertyChanged(nameof(Experience));
             }
@@ -38,7 +41,11 @@ namespace Elronix.ViewModels.Profile
         public Measurement Measurement
         {
             get => _measurement;
-            set => SetValue(ref _measurement, value);
+            set
+            {
+                _measurement = value;
+                NotifyPropertyChanged();
+            }
         }
 
         public ObservableCollection<RecordViewModel> Records
@@ -62,9 +69,9 @@ namespace Elronix.ViewModels.Profile
             EditMeasurementsCommand = new Command(async () => await Open(new EditMeasurementsPage(new EditMeasurementsViewModel(Navigation, Measurement))).ConfigureAwait(false));
             EditRecordsCommand = new Command(async () => await Open(new EditRecordsPage(new EditRecordsViewModel(Navigation, Records))).ConfigureAwait(false));
 
-            MessagingCenter.Subscribe<Profil>(this, Constrant.UPDATE, profil => Profil = profil);
-            MessagingCenter.Subscribe<Measurement>(this, Constrant.UPDATE, measurement => Measurement = measurement);
-            MessagingCenter.Subscribe<ObservableCollection<RecordViewModel>>(this, Constrant.UPDATE, records => Records = records);
+            MessagingCenter.Subscribe<Profil>(this, Constrant.UPDATE, profil => Device.BeginInvokeOnMainThread(() => Profil = profil));
+            MessagingCenter.Subscribe<Measurement>(this, Constrant.UPDATE, measurement => Device.BeginInvokeOnMainThread(() => Measurement = measurement));
+            MessagingCenter.Subscribe<ObservableCollection<RecordViewModel>>(this, Constrant.UPDATE, records => Device.BeginInvokeOnMainThread(() => Records = records));
         }
 
         private Task Open(Page page) => Navigation.PushModalAsync(page);

@@ -122,7 +122,8 @@ namespace Elronix.ViewModels.Workout
           // edited workout is expected to keep the same id.
           WorkoutStatistics = DatabaseManagerSingleton.Instance.GetWorkoutStatisticByWorkoutId(workout.Id);
           InitializeWorkoutDetailPage(editedWorkout);
-
+          // The summary values have no notifying setters, so the page reads them all again.
+          NotifyPropertyChanged(string.Empty);
         }));
     }
 
