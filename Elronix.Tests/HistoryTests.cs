@@ -86,11 +86,13 @@ namespace Elronix.Tests
             var edit = Context<EditWorkoutViewModel>(main, HistoryTab);
 
             edit.Exercises[0][0].Repeat = 12;
+            edit.Title = "Legs";
             edit.SaveWorkoutCommand.Execute(null);
 
             Assert.Equal(12u, DatabaseManagerSingleton.Instance.GetSingleWorkout(workout.Id).Excercises[0].Series[0].Repeat);
             Assert.Equal(600, DatabaseManagerSingleton.Instance.GetWorkoutStatisticByWorkoutId(workout.Id).WeightedLoadTotal);
             Assert.Contains("12", Texts(Top(main, HistoryTab)));
+            Assert.Equal("LEGS", ((HistoryViewModel)((NavigationPage)main.Children[HistoryTab]).CurrentPage.BindingContext).CollectedMonthWorkouts[0].Workouts[0].Title);
         }
 
         [Fact]
@@ -106,12 +108,15 @@ namespace Elronix.Tests
             Assert.Empty(DatabaseManagerSingleton.Instance.GetAll<Domain.Record>());
             Assert.Empty(DatabaseManagerSingleton.Instance.GetAll<WorkoutExcercise>(e => e.RutineId == 0));
             Assert.Empty(Context<HistoryViewModel>(main, HistoryTab).CollectedMonthWorkouts);
+            Assert.False(Context<MainWorkoutViewModel>(main, 2).ShowPreviousTrainingContainer);
         }
 
         [Fact]
         public void RepeatedWorkoutStartsOnTheWorkoutTab()
         {
-            FinishedWorkout(DateTime.Now, (ExcerciseName.BarbellBenchPress, 10, 50), (ExcerciseName.Pullup, 8, 0));
+            var workout = FinishedWorkout(DateTime.Now, (ExcerciseName.BarbellBenchPress, 10, 50), (ExcerciseName.Pullup, 8, 0));
+            workout.Notes = "Felt strong";
+            DatabaseManagerSingleton.Instance.Update(workout);
             var main = OpenHistory();
 
             OpenDetails(main, 0).ManageActionCommand.Execute(new MaterialMenuResult { Index = 2 });
@@ -121,6 +126,7 @@ namespace Elronix.Tests
             Assert.Equal(new[] { "Barbell bench press", "Pullup" }, training.Exercises.Select(e => e.ExerciseName));
             Assert.All(training.Exercises.SelectMany(e => e), set => Assert.False(set.IsFinished));
             Assert.Equal(2, DatabaseManagerSingleton.Instance.GetAll<Workout>().Count);
+            Assert.Single(DatabaseManagerSingleton.Instance.GetAll<Workout>(w => w.IsFinished));
         }
 
         [Fact]
@@ -148,6 +154,7 @@ namespace Elronix.Tests
             Assert.Equal(LastMonth.Date.AddHours(17), workout.StartDate);
             Assert.Equal(add.Exercises[0].Count, workout.Excercises.Single().Series.Count);
             Assert.NotNull(DatabaseManagerSingleton.Instance.GetWorkoutStatisticByWorkoutId(workout.Id));
+            Assert.Single(Context<HistoryViewModel>(main, HistoryTab).CollectedMonthWorkouts);
         }
 
         [Fact]

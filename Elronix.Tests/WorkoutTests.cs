@@ -60,6 +60,7 @@ namespace Elronix.Tests
             Assert.Equal(640, DatabaseManagerSingleton.Instance.GetWorkoutStatisticByWorkoutId(workout.Id).WeightedLoadTotal);
             Assert.Equal(80, DatabaseManagerSingleton.Instance.GetAll<Domain.Record>().Single().Result);
             Assert.IsType<WorkoutDetailsPage>(main.Navigation.ModalStack.Last());
+            Assert.Single(((ViewModels.History.HistoryViewModel)((NavigationPage)main.Children[0]).CurrentPage.BindingContext).CollectedMonthWorkouts);
         }
 
         [Fact]

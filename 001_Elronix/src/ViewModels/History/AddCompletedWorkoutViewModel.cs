@@ -182,6 +182,7 @@ namespace Elronix.ViewModels.History
 				DatabaseManagerSingleton.Instance.Add(_workout);
 				var result = WorkoutStatisticHelper.CreateWorkoutStatictics(_workout, Exercises);
 				DatabaseManagerSingleton.Instance.Add(result);
+				MessagingCenter.Send(Application.Current, Constrant.RefreshHistoryPage);
 				UserSettings.FinishedWorkoutCounter++;
 				AnatylicsHelper.TrainingFromHistory(Exercises.Count);
 				await CloseModal().ConfigureAwait(false);

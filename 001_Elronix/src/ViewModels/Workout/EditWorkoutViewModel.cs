@@ -100,6 +100,7 @@ namespace Elronix.ViewModels.Workout
                 DatabaseManagerSingleton.Instance.Update(_workout);
                 DatabaseManagerSingleton.Instance.Update(workoutStatistic);
                 MessagingCenter.Send(_workout, Constrant.EDIT);
+                MessagingCenter.Send(Application.Current, Constrant.RefreshHistoryPage);
                 await CloseModal().ConfigureAwait(false);
             }            
         }

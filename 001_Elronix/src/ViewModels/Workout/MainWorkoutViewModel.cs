@@ -69,27 +69,9 @@ namespace Elronix.ViewModels.Workout
 			StartWorkoutCommand = new Command(async vm => await StartNewTraining().ConfigureAwait(false));
             ContinueUnfinishedWorkoutCommand = new Command(async vm => await ContinueUnfinishedWorkout().ConfigureAwait(false));
 
-            // Sorted by StartDate so LastOrDefault picks the most recently started finished
-            // workout; with none stored, the no-workout text shows instead.
-            var getLastWorkout = DatabaseManagerSingleton.Instance
-                .GetAll<Domain.Workout>(w => w.IsFinished)
-                .OrderBy(w => w.StartDate)
-                .LastOrDefault();
-
-            if (getLastWorkout != null)
-            {
-                DomainWorkout = getLastWorkout;
-                // Exercises with no series are dropped before display; this mutates the loaded
-                // domain object, which ShowPreviousWorkout later passes on.
-                DomainWorkout.Excercises.RemoveAll(e => e.Series.Count == 0);
-
-                LastWorkout = new WorkoutViewModel(DomainWorkout);
-                ShowPreviousTrainingContainer = true;
-            }
-            else
-            {
-                ShowNoWorkoutText = true;
-            }
+            LoadLastWorkout();
+            // A workout stored, edited or deleted from History may change the last one.
+            MessagingCenter.Subscribe<Application>(this, Constrant.RefreshHistoryPage, application => Device.BeginInvokeOnMainThread(LoadLastWorkout));
 
             GetUnfinishedWorkouts();
 
@@ -173,6 +155,33 @@ namespace Elronix.ViewModels.Workout
 		{
             await Navigation.PushAsync(new StartWorkoutPage()).ConfigureAwait(false);
 		}
+
+        private void LoadLastWorkout()
+        {
+            // Sorted by StartDate so LastOrDefault picks the most recently started finished
+            // workout; with none stored, the no-workout text shows instead.
+            var getLastWorkout = DatabaseManagerSingleton.Instance
+                .GetAll<Domain.Workout>(w => w.IsFinished)
+                .OrderBy(w => w.StartDate)
+                .LastOrDefault();
+
+            if (getLastWorkout != null)
+            {
+                DomainWorkout = getLastWorkout;
+                // Exercises with no series are dropped before display; this mutates the loaded
+                // domain object, which ShowPreviousWorkout later passes on.
+                DomainWorkout.Excercises.RemoveAll(e => e.Series.Count == 0);
+
+                LastWorkout = new WorkoutViewModel(DomainWorkout);
+                ShowPreviousTrainingContainer = true;
+                ShowNoWorkoutText = false;
+            }
+            else
+            {
+                ShowPreviousTrainingContainer = false;
+                ShowNoWorkoutText = true;
+            }
+        }
 
         /// <summary>
         /// Loads the last unfinished workout, with no sort applied, and builds its progress texts;

@@ -364,6 +364,7 @@ namespace Elronix.ViewModels.Workout
                     WorkoutStatistics workoutStatistics = WorkoutStatisticHelper.CreateWorkoutStatictics(_domainWorkout, Exercises);
 
                     DatabaseManagerSingleton.Instance.Add(workoutStatistics);
+                    MessagingCenter.Send(Application.Current, Constrant.RefreshHistoryPage);
                     UserSettings.FinishedWorkoutCounter++;
 
                     if (!UserSettings.IsPremium)

@@ -187,7 +187,8 @@ namespace Elronix.ViewModels.Workout
     {
       if (await Application.Current.MainPage.DisplayAlert(AppResources.CommunicationAttention, AppResources.CommunicationRepeatWorkout ?? "", AppResources.CommunicationYes, AppResources.CommunicationNo).ConfigureAwait(false))
       {
-        MessagingCenter.Send(_workout, Constrant.StartWorkoutFromHistory);
+        // A copy from the database, since the training changes it and this page keeps its own.
+        MessagingCenter.Send(DatabaseManagerSingleton.Instance.GetSingleWorkout(_workout.Id), Constrant.StartWorkoutFromHistory);
         await CloseModal(false).ConfigureAwait(false);
         MessagingCenter.Send(new MainWorkoutPageNavigation(), Constrant.MainWorkoutPageNavigation);
       }
