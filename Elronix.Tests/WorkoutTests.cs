@@ -37,6 +37,15 @@ namespace Elronix.Tests
             ChooseExercise(main, WorkoutTab, type, name);
         }
 
+        private static TimerViewModel Timer(TabbedPage main) => (TimerViewModel)Find<TimerView>(Top(main, WorkoutTab)).Single().BindingContext;
+
+        /// <summary>The row of the shown exercise's first set, drawn as the phone draws it once the page has appeared.</summary>
+        private static View FirstSetRow(TabbedPage main)
+        {
+            var carousel = Top(main, WorkoutTab).FindByName<PanCardView.CarouselView>("ExercisesCarousel");
+            return ((ViewCell)((ITemplatedItemsView<Cell>)((Grid)carousel.CurrentView).Children.OfType<ListView>().Single()).TemplatedItems[0]).View;
+        }
+
         [Fact]
         public void EmptyWorkoutIsLoggedAndFinished()
         {
@@ -109,10 +118,13 @@ namespace Elronix.Tests
         public void UnfinishedWorkoutIsContinuedAfterARestart()
         {
             var main = StartAppPastFirstRun();
+            ((SettingsViewModel)((NavigationPage)main.Children[4]).RootPage.BindingContext).StartAfterFinishedSeries = true;
             var training = StartEmptyWorkout(main);
             AddExercise(main, training, ExcerciseType.Chest, "Barbell bench press");
+            AddExercise(main, training, ExcerciseType.Back, "Pullup");
             training.Exercises[0][0].Repeat = 12;
-            main.CurrentPage = main.Children[0];
+            training.Exercises[0][0].IsFinished = true;
+            Program.Leave(Application.Current);
             Reopen();
 
             main = StartAppPastFirstRun();
@@ -121,7 +133,12 @@ namespace Elronix.Tests
             home.ContinueUnfinishedWorkoutCommand.Execute(null);
 
             var continued = Context<TrainingViewModel>(main, WorkoutTab);
-            Assert.Equal(12u, continued.Exercises.Single().Single().Repeat);
+            Assert.Equal((12u, true), (continued.Exercises[0].Single().Repeat, continued.Exercises[0].Single().IsFinished));
+            FirstSetRow(main);
+            continued.ActiveExercise = 1;
+            continued.ActiveExercise = 0;
+            FirstSetRow(main);
+            Assert.False(Timer(main).IsCounting);
         }
 
         [Fact]
@@ -134,7 +151,7 @@ namespace Elronix.Tests
             training.ActiveExercise = 0;
 
             training.ManageActionCommand.Execute(new MaterialMenuResult { Index = 0 });
-            Assert.IsType<ExcerciseHistoryModal>(NavigationExtension.PopupStack.Last());
+            Assert.True(((ExerciseHistoryViewModel)NavigationExtension.PopupStack.Last().BindingContext).ShowNoExcerciseHistoryText);
             training.ManageActionCommand.Execute(new MaterialMenuResult { Index = 1 });
             Assert.Equal("Pullup", training.Exercises.Single().ExerciseName);
             training.ManageActionCommand.Execute(new MaterialMenuResult { Index = 2 });
@@ -156,16 +173,18 @@ namespace Elronix.Tests
         public async Task RestTimerCountsDownAndAlarms()
         {
             var main = StartAppPastFirstRun();
-            ((SettingsViewModel)((NavigationPage)main.Children[4]).RootPage.BindingContext).AudioSound = true;
-            StartEmptyWorkout(main);
-            var timer = (TimerViewModel)Find<TimerView>(Top(main, WorkoutTab)).Single().BindingContext;
+            var settings = (SettingsViewModel)((NavigationPage)main.Children[4]).RootPage.BindingContext;
+            settings.AudioSound = true;
+            settings.StartAfterFinishedSeries = true;
+            var training = StartEmptyWorkout(main);
+            var timer = Timer(main);
             var vibrations = Vibration.Count;
             var played = ((StandInAudioPlayer)CrossSimpleAudioPlayer.Current).PlayCount;
             var notifications = NotificationHelper.Shown;
             timer.Time = 1;
 
             timer.ManageTimmerCommand.Execute(null);
-            Application.Current.SendSleep();
+            Program.Leave(Application.Current);
             Assert.True(timer.IsCounting);
             await ((TimerService)DependencyService.Get<ITimerService>()).Countdown;
 
@@ -174,6 +193,15 @@ namespace Elronix.Tests
             Assert.Equal(notifications + 1, NotificationHelper.Shown);
             Assert.False(timer.IsCounting);
             Assert.Equal(timer.SelectedTime, timer.Time);
+
+            // A tick in a second training of the run: the first training's timer hears it too.
+            Program.Return(Application.Current);
+            training.FinishWorkoutCommand.Execute(null);
+            AddExercise(main, StartEmptyWorkout(main), ExcerciseType.Chest, "Barbell bench press");
+            Find<CheckBox>(FirstSetRow(main)).Single().IsChecked = true;
+            Timer(main).ManageTimmerCommand.Execute(null);
+            await Task.Delay(1500);
+            Assert.Equal(Timer(main).SelectedTime, Timer(main).Time);
         }
     }
 }

@@ -57,22 +57,23 @@ namespace Elronix.Host
     {
         private CancellationTokenSource _cancellation;
 
-        /// <summary>The time the service's notification shows.</summary>
-        public int NotifiedTime { get; private set; }
-
         /// <summary>The countdown that runs, for a caller that waits for it.</summary>
         public Task Countdown { get; private set; } = Task.CompletedTask;
 
         public void StartTimer(int time)
         {
+            // One foreground service: a new start ends the countdown that runs.
+            _cancellation?.Cancel();
             _cancellation = new CancellationTokenSource();
-            MessagingCenter.Unsubscribe<UpdateTimerNotificationMessage>(this, Constrant.UpdateTimerNotificationMessage);
-            MessagingCenter.Subscribe<UpdateTimerNotificationMessage>(this, Constrant.UpdateTimerNotificationMessage, message => NotifiedTime = message.Time);
             var token = _cancellation.Token;
             Countdown = new CountdownTimer().RunCounter(time, token).ContinueWith(_ =>
             {
-                // The service ends with the countdown and tells the timer view that it stopped.
-                MessagingCenter.Send(new CancelledMessage(), Constrant.CancelledMessage);
+                // The service ends with its countdown and tells the timer view that it stopped; a
+                // countdown that a new start replaced tells nothing.
+                if (token == _cancellation.Token)
+                {
+                    MessagingCenter.Send(new CancelledMessage(), Constrant.CancelledMessage);
+                }
             }, TaskScheduler.Default);
         }
 

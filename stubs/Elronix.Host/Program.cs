@@ -39,6 +39,23 @@ namespace Elronix.Host
             return app;
         }
 
+        /// <summary>
+        /// The app leaves the screen as the Android activity's pause does: the main page disappears
+        /// and the app sleeps.
+        /// </summary>
+        public static void Leave(Application app)
+        {
+            app.MainPage.SendDisappearing();
+            app.SendSleep();
+        }
+
+        /// <summary>The app comes back as the activity's resume does: it resumes and the main page appears.</summary>
+        public static void Return(Application app)
+        {
+            app.SendResume();
+            app.MainPage.SendAppearing();
+        }
+
         public static int Main()
         {
             Initialize();
@@ -51,7 +68,7 @@ namespace Elronix.Host
             {
                 Console.WriteLine("Shown above it: " + modal.GetType().Name);
             }
-            app.SendSleep();
+            Leave(app);
             Console.WriteLine("The app went to sleep; bye.");
             return 0;
         }

@@ -2,6 +2,7 @@
 // ItemTemplate, beside the children it is given (its indicators). A swipe is a change of
 // SelectedIndex. Nothing is drawn.
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
 using Xamarin.Forms;
@@ -14,9 +15,12 @@ namespace PanCardView
 
         public static readonly BindableProperty SelectedIndexProperty = BindableProperty.Create(nameof(SelectedIndex), typeof(int), typeof(CarouselView), -1, BindingMode.TwoWay, propertyChanged: (b, o, n) => ((CarouselView)b).ShowSelected());
 
-        public static readonly BindableProperty ItemTemplateProperty = BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(CarouselView), propertyChanged: (b, o, n) => ((CarouselView)b).ShowSelected());
+        public static readonly BindableProperty ItemTemplateProperty = BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(CarouselView), propertyChanged: (b, o, n) => ((CarouselView)b).TemplateChanged());
 
         private View _current;
+
+        /// <summary>The carousel keeps the view it made for each item.</summary>
+        private readonly Dictionary<object, View> _views = new Dictionary<object, View>();
 
         public IEnumerable ItemsSource
         {
@@ -60,6 +64,12 @@ namespace PanCardView
 
         private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => ShowSelected();
 
+        private void TemplateChanged()
+        {
+            _views.Clear();
+            ShowSelected();
+        }
+
         private void ShowSelected()
         {
             if (_current != null)
@@ -72,9 +82,12 @@ namespace PanCardView
             {
                 return;
             }
-            var template = ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, this) : ItemTemplate;
-            _current = (View)template.CreateContent();
-            _current.BindingContext = item;
+            if (!_views.TryGetValue(item, out _current))
+            {
+                _current = (View)ItemTemplate.CreateContent();
+                _current.BindingContext = item;
+                _views[item] = _current;
+            }
             Children.Insert(0, _current);
         }
     }

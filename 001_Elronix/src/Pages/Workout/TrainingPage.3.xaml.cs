@@ -154,11 +154,14 @@ namespace Elronix.Pages.Workout
 						Color = (Color)FindResource("PositiveActionColor"),
 						Margin = new Thickness(10.0, 0.0, 4.0, 0.0)
 					};
-					// The handler is attached before the IsChecked binding. Setting the bound
-					// value can therefore raise CheckedChanged while the cell is being created or
-					// recycled, and not only when the user taps the box.
-					finishedCheckBox.CheckedChanged += root.CheckBox_CheckedChanged;
 					finishedCheckBox.SetBinding(CheckBox.IsCheckedProperty, "IsFinished");
+					// The handler is attached once the row's set is bound, so showing a finished
+					// set raises no CheckedChanged; only a tap on the box does.
+					finishedCheckBox.BindingContextChanged += (sender, e) =>
+					{
+						finishedCheckBox.CheckedChanged -= root.CheckBox_CheckedChanged;
+						finishedCheckBox.CheckedChanged += root.CheckBox_CheckedChanged;
+					};
 					row.Children.Add(finishedCheckBox);
 
 					grid.Children.Add(row);

@@ -60,10 +60,9 @@ namespace Elronix.ViewModels.Excercises
                 if (exercises[i].Series.Count > 0)
                 {
                     var exerciseSingleHistory = new SingleExcercisesHistory(exercises[i], exerciseDetails);
-                    // A constructor never returns null, so entries whose workout is missing or
-                    // unfinished stay in the list with Date null and DateTime at its default, and
-                    // sort as the oldest.
-                    if (exerciseSingleHistory != null)
+                    // Entries whose workout is missing or unfinished are left empty, and are
+                    // skipped.
+                    if (exerciseSingleHistory.Count > 0)
                     {
                         exercisesList.Add(exerciseSingleHistory);
                     }
