@@ -67,8 +67,11 @@ namespace Elronix.Tests
             Assert.True(duplicate.ExerciseAlreadyExistError);
             var stored = DatabaseManagerSingleton.Instance.GetAll<Excercise>(e => e.IsOwn).Single();
             Assert.Equal(("Ring fly", ExcerciseType.Chest), (stored.OwnName, stored.Type));
-            Assert.Contains(list.ExcercisesDetails, e => e.Name == "Ring fly");
             Assert.Contains(ApplicationCache.Exercises, e => e.Id == stored.Id);
+            list.SearchExerciseCommand.Execute("ring");
+            list.ShowExerciseDetailsCommand.Execute(list.ExcercisesDetails.Single());
+            Context<ShowExerciseDetailsViewModel>(main, GuideTab).ShowExerciseInYoutubeCommand.Execute(null);
+            Assert.Contains("Ring+fly", Launcher.Opened.Last().Query);
         }
 
         [Fact]
@@ -83,13 +86,17 @@ namespace Elronix.Tests
             own.ManageOwnExcercisesCommand.Execute(new MaterialMenuResult { Index = 0, Parameter = item });
             var edit = Context<EditExcerciseViewModel>(main, GuideTab);
             edit.Name = "Ring press";
+            edit.SelectedBodyPart = "Back";
             edit.SaveChangesCommand.Execute(null);
             Assert.Equal("Ring press", DatabaseManagerSingleton.Instance.Get<Excercise>(item.ExerciseId).OwnName);
             Assert.Equal("Ring press", ApplicationCache.GetExcerciseFromCache(item.ExerciseId).OwnName);
+            Assert.Same(item, own.ExcercisesDetails.Single());
 
             own.ManageOwnExcercisesCommand.Execute(new MaterialMenuResult { Index = 1, Parameter = item });
             Assert.True(DatabaseManagerSingleton.Instance.Get<Excercise>(item.ExerciseId).IsDeleted);
+            own.SearchExerciseCommand.Execute("");
             Assert.Empty(own.ExcercisesDetails);
+            Assert.True(ApplicationCache.GetExcerciseFromCache(item.ExerciseId).IsDeleted);
         }
     }
 }

@@ -51,7 +51,8 @@ namespace Elronix.Tests
         public void OwnRoutineIsCreatedAndListed()
         {
             var main = StartAppPastFirstRun();
-            var editor = NewRoutine(main, (ExcerciseType.Chest, "Barbell bench press"), (ExcerciseType.Back, "Pullup"));
+            var editor = NewRoutine(main, (ExcerciseType.Chest, "Barbell bench press"), (ExcerciseType.Back, "Pullup"), (ExcerciseType.Cardio, "Running"));
+            editor.Exercises[2][0].Time = 20;
             editor.RutineName = "Push and pull";
             editor.Monday = true;
             editor.Thursday = true;
@@ -64,7 +65,8 @@ namespace Elronix.Tests
 
             var routine = StoredOwnRoutine();
             Assert.Equal(("Push and pull", "1001000"), (routine.Name, routine.Days));
-            Assert.Equal(new[] { 1, 2 }, routine.WorkoutExcercises.OrderBy(e => e.Order).Select(e => e.Series.Count));
+            Assert.Equal(new[] { 1, 1, 2 }, routine.WorkoutExcercises.OrderBy(e => e.Order).Select(e => e.Series.Count));
+            Assert.Equal(20, routine.WorkoutExcercises.OrderBy(e => e.Order).Last().Series.First().Time);
             Assert.Equal("Push and pull", Context<RutinesMainViewModel>(main, RoutinesTab).Rutines.Single().Name);
             Assert.Empty(main.Navigation.ModalStack);
         }
@@ -89,6 +91,10 @@ namespace Elronix.Tests
         {
             var main = WithRoutine((ExcerciseType.Chest, "Barbell bench press"));
             var editor = EditFirstRoutine(main);
+            editor.Exercises[0][0].Repeat = 99;
+            editor.CloseModalCommand.Execute(null);
+            editor = EditFirstRoutine(main);
+            Assert.NotEqual(99u, editor.Exercises[0][0].Repeat);
             editor.RutineName = "Heavy push";
             editor.SelectExerciseCommand.Execute(editor.Exercises[0]);
             editor.AddSeriesCommand.Execute(null);
@@ -101,6 +107,7 @@ namespace Elronix.Tests
             var routines = Context<RutinesMainViewModel>(main, RoutinesTab);
             routines.ManageRoutineCommand.Execute(new MaterialMenuResult { Index = 1, Parameter = routines.Rutines[0] });
             Assert.Empty(routines.Rutines);
+            Assert.True(routines.RutineTextFlag);
             Assert.Empty(DatabaseManagerSingleton.Instance.GetAll<Rutine>(r => r.RutineType == RutineType.Own));
             Assert.Empty(DatabaseManagerSingleton.Instance.GetAll<WorkoutExcercise>(e => e.RutineId == routine.Id));
         }

@@ -98,9 +98,10 @@ namespace Elronix.ViewModels.Excercises
 				MessagingCenter.Send(existingExercise, Constrant.UpdateOwnExercise);
 
 				var singleExerciseDetails = exercisesDetailsList.FirstOrDefault(e => e.ExerciseId == existingExercise.Id);
-				// After a type change the exercise no longer belongs in the list it was opened
-				// from, so it is removed; otherwise only its shown name is updated.
-				if (_previousType != existingExercise.Type && singleExerciseDetails != null)
+				// After a type change the exercise no longer belongs in the list of its old body
+				// part, which also holds built-in exercises, so it is removed; the Own list keeps
+				// it. Otherwise only its shown name is updated.
+				if (_previousType != existingExercise.Type && singleExerciseDetails != null && exercisesDetailsList.Any(e => !e.IsOwn))
 				{
 					exercisesDetailsList.Remove(singleExerciseDetails);
 				}

@@ -30,6 +30,7 @@ namespace Elronix.ViewModels.Excercises
         /// collection, so clearing the query restores every entry.
         /// </summary>
         private readonly List<ExcerciseDetailsViewModel> _allExercises;
+        internal List<ExcerciseDetailsViewModel> AllExercises => _allExercises;
 
         private List<Excercise> _excercises = new List<Excercise>();
         public List<Excercise> Excercises
@@ -180,9 +181,9 @@ namespace Elronix.ViewModels.Excercises
                 {
                     excercise.IsDeleted = true;
                     DatabaseManagerSingleton.Instance.Update(excercise);
-                    // The entry is removed from the shown collection but stays in the master list,
-                    // so a later search can bring it back.
                     ExcercisesDetails.Remove(excerciseVM);
+                    _allExercises.Remove(excerciseVM);
+                    ApplicationCache.UpdateExercise(excercise);
                     // First throws if the exercise is missing from Excercises, so that list must
                     // stay in step with the shown items.
                     var deleteExcercise = Excercises.First(e => e.Id == excerciseVM.ExerciseId);

@@ -48,8 +48,7 @@ namespace Elronix.ViewModels.Excercises
                 ExcerciseHistoryViewModel = new ExerciseHistoryViewModel(excercisesHistory, exercise);
 
                 CloseModalCommand = new Command<object>(async (vm) => await CloseModal().ConfigureAwait(false));
-                // The search always uses the built-in name description, even for own exercises.
-                ShowExerciseInYoutubeCommand = new Command<object>(async (vm) => await ShowOnYoutubeAsync(exercise.Name.GetDescription()).ConfigureAwait(false));
+                ShowExerciseInYoutubeCommand = new Command<object>(async (vm) => await ShowOnYoutubeAsync(ExerciseName).ConfigureAwait(false));
             }
         }
 

@@ -457,7 +457,9 @@ namespace Elronix.ViewModels.Rutines
                 {
                     Id = seriesVm.DatabaseId,
                     Repeat = seriesVm.Repeat,
-                    Weight = WeightValueToDoubleConverter.ConvertToDouble(seriesVm.Weight)
+                    Weight = WeightValueToDoubleConverter.ConvertToDouble(seriesVm.Weight),
+                    Time = seriesVm.Time,
+                    Distance = seriesVm.Distance
                 };
 
                 // A set with no database id is inserted as soon as it is mapped, so it has a row

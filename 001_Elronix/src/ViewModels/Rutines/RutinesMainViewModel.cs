@@ -94,6 +94,7 @@ namespace Elronix.ViewModels.Rutines
                             }
 
                             Rutines.Remove(routine);
+                            RutineTextFlag = Rutines.Count == 0;
                         }
                     }
                     else if (result.Index == 0)
@@ -131,8 +132,9 @@ namespace Elronix.ViewModels.Rutines
         {
             if (rutineVewModel != null)
             {
-                // The routine's exercise list is filled before it is read in SetExcercises below.
-                rutineVewModel.PopulateExerciseList();
+                // The editor gets the stored routine's sets, so values typed and not saved stay
+                // out of this list's routine.
+                var storedRutine = new RutineViewModel(DatabaseManagerSingleton.Instance.Get<Rutine>(rutineVewModel.Id));
 
                 var rutineManagement = new AddOrEditRutineViewModel()
                 {
@@ -141,7 +143,7 @@ namespace Elronix.ViewModels.Rutines
                     Name = rutineVewModel.Name
                 };
                 
-                rutineManagement.AddExcercises(SetExcercises(rutineVewModel));
+                rutineManagement.AddExcercises(SetExcercises(storedRutine));
 
                 RutineManagementPage rutineManagementPage = new RutineManagementPage(rutineManagement);
                 await Navigation.PushModalAsync(rutineManagementPage).ConfigureAwait(false);

@@ -26,6 +26,7 @@ namespace Elronix.ViewModels.Shared
         /// Sorted by name and kept unfiltered so that search can rebuild the visible list from it.
         /// </summary>
         private readonly List<ExcerciseDetailsViewModel> _allExercises;
+        internal List<ExcerciseDetailsViewModel> AllExercises => _allExercises;
         private bool _ownExercises;
 
         #region Public Properties
@@ -192,6 +193,8 @@ namespace Elronix.ViewModels.Shared
                         DatabaseManagerSingleton.Instance.Update(exercise);
 
                         ExercisesDetails.Remove(exerciseVM);
+                        _allExercises.Remove(exerciseVM);
+                        ApplicationCache.UpdateExercise(exercise);
 
                         // First throws if the exercise is missing from the list; the row was found
                         // in the database, so it is expected to be in the list too.

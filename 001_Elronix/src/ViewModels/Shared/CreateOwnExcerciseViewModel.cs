@@ -32,18 +32,18 @@ namespace Elronix.ViewModels.Shared
             Title = addExcerciseViewModel?.ExerciseTypeName;
             // The lists are read when Save runs, not when the page is built, so later replacements
             // are picked up.
-            SaveExcerciseCommand = new Command(async vm => await SaveExcercise(addExcerciseViewModel.Exercises, addExcerciseViewModel.ExercisesDetails).ConfigureAwait(false));
+            SaveExcerciseCommand = new Command(async vm => await SaveExcercise(addExcerciseViewModel.Exercises, addExcerciseViewModel.ExercisesDetails, addExcerciseViewModel.AllExercises).ConfigureAwait(false));
         }
 
         public CreateOwnExcerciseViewModel(INavigation navigation, ExerciseListViewModel exerciseListViewModel) : this(navigation)
         {
             Title = exerciseListViewModel?.ExcerciseTypeName;
-            SaveExcerciseCommand = new Command(async vm => await SaveExcercise(exerciseListViewModel.Excercises, exerciseListViewModel.ExcercisesDetails).ConfigureAwait(false));
+            SaveExcerciseCommand = new Command(async vm => await SaveExcercise(exerciseListViewModel.Excercises, exerciseListViewModel.ExcercisesDetails, exerciseListViewModel.AllExercises).ConfigureAwait(false));
         }
         #endregion Constructor
 
         #region Private Methods
-        private async Task SaveExcercise(List<Excercise> exercisesList, ObservableCollection<ExcerciseDetailsViewModel> exercisesDetailsList)
+        private async Task SaveExcercise(List<Excercise> exercisesList, ObservableCollection<ExcerciseDetailsViewModel> exercisesDetailsList, List<ExcerciseDetailsViewModel> allExercisesList)
         {
             ExerciseAlreadyExistError = false;
             ShowErrorInformation = false;
@@ -89,7 +89,10 @@ namespace Elronix.ViewModels.Shared
                 exercisesDetailsList = new ObservableCollection<ExcerciseDetailsViewModel>();
             }
 
-            exercisesDetailsList.Add(new ExcerciseDetailsViewModel(newExercise));
+            var newExerciseDetails = new ExcerciseDetailsViewModel(newExercise);
+            exercisesDetailsList.Add(newExerciseDetails);
+            // The search rebuilds the shown list from this one.
+            allExercisesList.Add(newExerciseDetails);
 
             MessagingCenter.Send(newExercise, Constrant.UpdateExerciseList);
 
