@@ -47,11 +47,13 @@ namespace Elronix.Tests
             CrossInAppBilling.Current.Answer(id => new InAppBillingPurchase { ProductId = id, PurchaseToken = "token", State = PurchaseState.Purchased });
             try
             {
-                var premium = OpenPremium(StartAppPastFirstRun());
+                var main = StartAppPastFirstRun();
+                var premium = OpenPremium(main);
 
                 premium.PurchaseCommand.Execute(null);
 
                 Assert.True(premium.IsUserPremium);
+                Assert.False(Context<MainWorkoutViewModel>(main, 2).ShowAdd);
                 Assert.True(DatabaseManagerSingleton.Instance.GetAll<Settings>().Single().IsPremium);
                 Assert.Equal("Remove ads purchase completed", UserAnswers.LastAlert);
             }
@@ -76,6 +78,7 @@ namespace Elronix.Tests
                 premium.PurchaseCommand.Execute(null);
                 Assert.True(DatabaseManagerSingleton.Instance.GetAll<Settings>().Single().IsPremium);
                 Assert.Equal("Remove ads purchase already owned", UserAnswers.LastAlert);
+                Assert.False(premium.ShowAdd);
             }
             finally
             {
@@ -133,9 +136,16 @@ namespace Elronix.Tests
         }
 
         [Fact]
-        public async Task WhatsNewIsShownOnceAfterTheFirstRun()
+        public async Task WhatsNewIsShownOnceAfterAnUpdate()
         {
             StartAppPastFirstRun();
+            Reopen();
+            StartApp();
+            Assert.False(UserSettings.ShowUpdatePage);
+            // An update that brings something new leaves the flag unset, as the upgrade steps do.
+            var settings = DatabaseManagerSingleton.Instance.GetAll<Settings>().Single();
+            settings.ShowedUpdatePopup = false;
+            DatabaseManagerSingleton.Instance.Update(settings);
             Reopen();
             StartApp();
             await Eventually(() => NavigationExtension.PopupStack.LastOrDefault() is WhatsNewInAppplicationView);

@@ -56,11 +56,15 @@ namespace Elronix.Tests
             MaterialDialog.Instance.Answers.Enqueue(4);
             settings.SetRestTimeCommand.Execute(null);
             settings.Vibration = false;
+            MaterialDialog.Instance.Answers.Enqueue(0);
+            settings.SetExerciseLanguageCommand.Execute(null);
 
             var stored = DatabaseManagerSingleton.Instance.GetAll<Settings>().Single();
             Assert.Equal((Units.USA, 90, false), (stored.Units, stored.DefaultTimer, stored.Vibrate));
             Assert.Equal(Units.USA, announced.Units);
             Assert.Equal((Units.USA, 90, false), (UserSettings.Units, UserSettings.DefaultRestTime, UserSettings.Vibrate));
+            Context<ViewModels.Excercises.ExerciseGuideViewModel>(main, 5).ChooseExcerciseCommand.Execute(ExcerciseType.Chest);
+            Assert.Contains(Context<ViewModels.Excercises.ExerciseListViewModel>(main, 5).ExcercisesDetails, e => e.Name == "Wyciskanie sztangi na ławce płaskiej");
         }
 
         [Fact]
@@ -87,10 +91,19 @@ namespace Elronix.Tests
         {
             var main = StartAppPastFirstRun();
             var page = Top(main, SettingsTab);
+            Permissions.Answers.Enqueue(PermissionStatus.Denied);
+            Button(page, "Backup").SendClicked();
+            Assert.Empty(Directory.GetFiles(DataFolder, "*.backup"));
             Button(page, "Backup").SendClicked();
             var backup = Directory.GetFiles(DataFolder, "*.backup").Single();
             Assert.EndsWith(Path.GetFileName(backup), UserAnswers.LastAlert);
             FinishedWorkout(DateTime.Now, (ExcerciseName.Pullup, 8, 0));
+            var own = new Excercise { IsOwn = true, OwnName = "Ring fly" };
+            DatabaseManagerSingleton.Instance.Add(own);
+            ApplicationCache.AddExercise(own);
+            var settings = (SettingsViewModel)page.BindingContext;
+            MaterialDialog.Instance.Answers.Enqueue(1);
+            settings.SetUnitCommand.Execute(null);
 
             var text = Path.Combine(DataFolder, "notes.txt");
             File.WriteAllText(text, "not a database");
@@ -103,6 +116,10 @@ namespace Elronix.Tests
             Button(page, "Import").SendClicked();
             await Eventually(() => UserAnswers.LastAlert == "Import completed");
             Assert.Empty(DatabaseManagerSingleton.Instance.GetAll<Workout>());
+            Assert.Equal(Units.UE, UserSettings.Units);
+            Assert.Null(ApplicationCache.GetExcerciseFromCache(own.Id));
+            settings.Vibration = false;
+            Assert.Equal(Units.UE, DatabaseManagerSingleton.Instance.GetAll<Settings>().Single().Units);
         }
     }
 }

@@ -49,7 +49,7 @@ namespace Xamarin.Essentials
         public static void Vibrate(TimeSpan duration) => Count++;
     }
 
-    public enum PermissionStatus { Unknown, Denied, Disabled, Granted, Restricted }
+    public enum PermissionStatus { Denied, Granted }
 
     public static class Permissions
     {
@@ -66,11 +66,14 @@ namespace Xamarin.Essentials
         }
 
         // Files are reached through the host's own file system: no permission to ask for.
+        /// <summary>A person's answers to the next permission requests, in order; with none queued the permission is granted already.</summary>
+        public static ConcurrentQueue<PermissionStatus> Answers { get; } = new ConcurrentQueue<PermissionStatus>();
+
         public static Task<PermissionStatus> CheckStatusAsync<TPermission>() where TPermission : BasePermission, new()
-            => Task.FromResult(PermissionStatus.Granted);
+            => Task.FromResult(Answers.IsEmpty ? PermissionStatus.Granted : PermissionStatus.Denied);
 
         public static Task<PermissionStatus> RequestAsync<TPermission>() where TPermission : BasePermission, new()
-            => Task.FromResult(PermissionStatus.Granted);
+            => Task.FromResult(Answers.TryDequeue(out var answer) ? answer : PermissionStatus.Granted);
     }
 
     public class PickOptions

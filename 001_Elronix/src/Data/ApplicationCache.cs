@@ -45,11 +45,11 @@ namespace Elronix.Data
         public static void InitializeExerciseCache()
         {
             Exercises = DatabaseManagerSingleton.Instance.Get<Excercise>("Select * From Excercises ORDER BY Name");
+            // A reload, as after an import, drops the entries of the database read before.
+            excerciseDict.Clear();
 
             foreach(Excercise e in Exercises)
             {
-                // Skips ids already present, so a reload keeps the old dictionary entries instead
-                // of the fresh rows.
                 if (!excerciseDict.ContainsKey(e.Id))
                 {
                     excerciseDict.Add(e.Id, e);

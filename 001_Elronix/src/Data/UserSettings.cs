@@ -29,6 +29,20 @@ namespace Elronix.Data
         public static bool StartAfterFinishedSeries { get; internal set; }
         public static Language ExerciseLanguage { get; internal set; }
         public static bool AppInUse { get; internal set; }
+
+        /// <summary>Reads the values of a stored settings row.</summary>
+        internal static void Load(Domain.Settings settings)
+        {
+            Units = settings.Units;
+            Vibrate = settings.Vibrate;
+            AudioSound = settings.AudioSound;
+            SoundName = settings.SoundName;
+            CopyWorkoutSets = settings.CopyExcercise;
+            DefaultRestTime = settings.DefaultTimer;
+            ExerciseLanguage = settings.ExerciseLanguage;
+            FinishedRestNotification = settings.FinishedRestNotification;
+            StartAfterFinishedSeries = settings.StartAfterFinishedSeries;
+        }
     }
 
 }

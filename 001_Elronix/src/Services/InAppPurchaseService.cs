@@ -1,6 +1,7 @@
 using Elronix.Data;
 using Elronix.Domain;
 using Elronix.Helpers;
+using Elronix.Messages;
 using Elronix.Resources;
 using Plugin.InAppBilling;
 using System;
@@ -257,6 +258,7 @@ namespace Elronix.Services
                     setting.IsPremium = true;
                     UserSettings.IsPremium = true;
                     DatabaseManagerSingleton.Instance.Update(setting);
+                    MessagingCenter.Send(new AdsMessage { ShowAdd = false }, Constrant.UpdateAds);
                     errorMassage = AppResources.RemoveAdsPurchaseAlreadyOwned;
                     break;
             }

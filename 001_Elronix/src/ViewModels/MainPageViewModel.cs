@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Elronix.Data;
 using Elronix.Domain;
 using Elronix.Helpers;
+using Elronix.Messages;
 using Elronix.Pages.CollectUserData;
 using Elronix.Services;
 using Plugin.InAppBilling;
@@ -29,18 +30,11 @@ namespace Elronix.ViewModels
           }
 
          var settings = DatabaseManagerSingleton.Instance.GetAll<Settings>().First();
-         UserSettings.Units = settings.Units;
-         UserSettings.Vibrate = settings.Vibrate;
-         UserSettings.AudioSound = settings.AudioSound;
-         UserSettings.SoundName = settings.SoundName;
-         UserSettings.CopyWorkoutSets = settings.CopyExcercise;
+         UserSettings.Load(settings);
          // The update page is suppressed on first run, so a new install never sees it.
          UserSettings.ShowUpdatePage = !settings.ShowedUpdatePopup && !appStatistic.FirstRun;
-         UserSettings.DefaultRestTime = settings.DefaultTimer;
          // At least one Profil row must exist by this point, or First throws.
          UserSettings.UserId = DatabaseManagerSingleton.Instance.GetAll<Profil>().First().UserId;
-         UserSettings.ExerciseLanguage = settings.ExerciseLanguage;
-         UserSettings.FinishedRestNotification = settings.FinishedRestNotification;
          UserSettings.AppInUse = true;
          // The premium check is fire and forget on the main thread, so UserSettings.IsPremium may
          // still be false while the rest of the constructor and the first bindings run.
@@ -119,6 +113,8 @@ namespace Elronix.ViewModels
                UserSettings.IsPremium = true;
             }
          }
+         // The pages already built read IsPremium before this check ended.
+         MessagingCenter.Send(new AdsMessage { ShowAdd = !UserSettings.IsPremium }, Constrant.UpdateAds);
       }
    }
 }

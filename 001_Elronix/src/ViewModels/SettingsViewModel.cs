@@ -32,7 +32,7 @@ namespace Elronix.ViewModels
         private int _restTime;
         private string _unitsValue;
         private string _exerciseLanguage;
-        private readonly Settings _settings;
+        private Settings _settings;
 
         public bool Vibration
         {
@@ -109,6 +109,30 @@ namespace Elronix.ViewModels
 
         public SettingsViewModel(INavigation navigation) : base(navigation)
         {
+            ReadSettings();
+
+            SetUnitCommand = new Command(async () => await SetUnit().ConfigureAwait(false));
+            SetSoundCommand = new Command(SetSound);
+            SetRestTimeCommand = new Command(async () => await SetRestTime().ConfigureAwait(false));
+            SetExerciseLanguageCommand = new Command(async () => await SetExerciseLanguage().ConfigureAwait(false));
+
+            // Each constructed instance adds its own subscription and none is removed here, so
+            // every live instance reacts to a picked alarm.
+            MessagingCenter.Subscribe<SelectRestAlarm>(this, Constrant.SelectRestAlarm, (alarm) =>
+            {
+                _settings.SoundName = alarm.SoundName;
+                DatabaseManagerSingleton.Instance.Update(_settings);
+                UserSettings.SoundName = _settings.SoundName;
+                SelectedSoundName = ParseSelectedAlarm();
+            });
+        }
+
+        /// <summary>
+        /// Reads the stored settings row, as after an import, without writing it back.
+        /// </summary>
+        internal void ReadSettings()
+        {
+            CanChange = false;
             // Indexing with [0] throws on an empty table, so the null check below never sees an
             // empty result; it only guards against a null row.
             _settings = DatabaseManagerSingleton.Instance.GetAll<Settings>()[0];
@@ -128,24 +152,9 @@ namespace Elronix.ViewModels
                 StartAfterFinishedSeries= _settings.StartAfterFinishedSeries;
                 FinishedRestNotification = _settings.FinishedRestNotification;
             }
-
-            SetUnitCommand = new Command(async () => await SetUnit().ConfigureAwait(false));
-            SetSoundCommand = new Command(SetSound);
-            SetRestTimeCommand = new Command(async () => await SetRestTime().ConfigureAwait(false));
-            SetExerciseLanguageCommand = new Command(async () => await SetExerciseLanguage().ConfigureAwait(false));
             // Persistence is enabled only after all initial values are set; moving this line above
-            // the assignments would rewrite the row once per property during construction.
+            // the assignments would rewrite the row once per property.
             CanChange = true;
-
-            // Each constructed instance adds its own subscription and none is removed here, so
-            // every live instance reacts to a picked alarm.
-            MessagingCenter.Subscribe<SelectRestAlarm>(this, Constrant.SelectRestAlarm, (alarm) =>
-            {
-                _settings.SoundName = alarm.SoundName;
-                DatabaseManagerSingleton.Instance.Update(_settings);
-                UserSettings.SoundName = _settings.SoundName;
-                SelectedSoundName = ParseSelectedAlarm();
-            });
         }
 
         private async Task SetExerciseLanguage()

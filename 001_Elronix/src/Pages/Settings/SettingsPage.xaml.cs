@@ -107,6 +107,10 @@ namespace Elronix.Pages.Settings
                         // ImportBackup runs only after both the extension check and the header
                         // check have passed.
                         await DatabaseManagerSingleton.Instance.ImportBackup(fileData).ConfigureAwait(true);
+                        // The imported database brings its own settings and exercises.
+                        UserSettings.Load(DatabaseManagerSingleton.Instance.GetAll<Domain.Settings>()[0]);
+                        ((SettingsViewModel)BindingContext).ReadSettings();
+                        ApplicationCache.InitializeExerciseCache();
                         ActivityIndicator.IsRunning = false;
                         ActivityIndicator.IsVisible = false;
                         await DisplayAlert(AppResources.Import, AppResources.ImportCompleted, AppResources.Ok).ConfigureAwait(true);

@@ -132,7 +132,7 @@ namespace Elronix.ViewModels.CollectUserData
             var settings = DatabaseManagerSingleton.Instance.GetAll<Settings>()[0];
 
             settings.Units = UnitsDictionary[SelectedUnit];
-            settings.ShowedUpdatePopup = false;
+            settings.ShowedUpdatePopup = true;
 
             // Height must be worked out before the profile update below, so the saved profile
             // holds it.

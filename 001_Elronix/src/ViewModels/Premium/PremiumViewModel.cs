@@ -4,6 +4,7 @@ using System.Windows.Input;
 using Elronix.Data;
 using Elronix.Domain;
 using Elronix.Enums;
+using Elronix.Messages;
 using Elronix.Resources;
 using Elronix.Services;
 using Plugin.InAppBilling;
@@ -127,6 +128,7 @@ namespace Elronix.ViewModels.Premium
 					IsUserPremium = true;
 					UserSettings.IsPremium = true;
 					DatabaseManagerSingleton.Instance.Update(settings);
+					MessagingCenter.Send(new AdsMessage { ShowAdd = false }, Constrant.UpdateAds);
 
 					MessagingCenter.Send(AppResources.RemoveAdsPurchaseCompleted, Constrant.ShowUserMessageAboutPurchase);
 				}
