@@ -39,8 +39,16 @@ namespace Elronix.Tests
 
         protected string DataFolder { get; }
 
-        /// <summary>Starts the app as the host does.</summary>
-        protected static App StartApp() => Host.Program.Start();
+        /// <summary>
+        /// Starts the app as the host does, as in a fresh process: nothing from an app started
+        /// before in this test run is subscribed to the messaging center.
+        /// </summary>
+        protected static App StartApp()
+        {
+            var subscriptions = typeof(MessagingCenter).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Single(f => f.Name == "_subscriptions");
+            ((System.Collections.IDictionary)subscriptions.GetValue(MessagingCenter.Instance)).Clear();
+            return Host.Program.Start();
+        }
 
         /// <summary>Starts the app and answers the first-run questions with their defaults.</summary>
         protected static TabbedPage StartAppPastFirstRun()

@@ -1,7 +1,7 @@
-using Elronix.Messages;
 using System;
 using Elronix.Data;
 using Elronix.Helpers;
+using Elronix.Messages;
 using Elronix.Pages;
 using Elronix.Pages.About;
 using Elronix.Pages.Excercises;

@@ -1,6 +1,6 @@
 // Stand-in for Xamarin.Forms' Android platform: the main thread is the calling thread, timers and
-// the animation ticker run on .NET timers, and page alerts and action sheets are answered from
-// queues that a test or the caller fills (stand-in for a person's tap).
+// the animation ticker run on .NET timers, and page alerts are answered from a
+// queue that a test or the caller fills (stand-in for a person's tap).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -239,7 +239,7 @@ namespace Elronix.Host
         }
     }
 
-    /// <summary>Answers of a person to alerts and action sheets, taken in order.</summary>
+    /// <summary>Answers of a person to alerts, taken in order.</summary>
     public static class UserAnswers
     {
         /// <summary>Alert answers; with none queued an alert answers its accept button.</summary>
@@ -247,9 +247,6 @@ namespace Elronix.Host
 
         /// <summary>The message of the last alert shown.</summary>
         public static string LastAlert { get; private set; }
-
-        /// <summary>Action sheet answers (the button's text); with none queued the sheet is cancelled.</summary>
-        public static ConcurrentQueue<string> ActionSheets { get; } = new ConcurrentQueue<string>();
 
         internal static void Listen()
         {
@@ -259,12 +256,6 @@ namespace Elronix.Host
                 LastAlert = alert.Message;
                 Console.WriteLine($"[host] alert \"{alert.Title}\": {alert.Message} -> {(answer ? alert.Accept : alert.Cancel)}");
                 alert.SetResult(answer);
-            });
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(typeof(UserAnswers), Page.ActionSheetSignalName, (page, sheet) =>
-            {
-                var answer = ActionSheets.TryDequeue(out var queued) ? queued : sheet.Cancel;
-                Console.WriteLine($"[host] action sheet \"{sheet.Title}\" -> {answer}");
-                sheet.SetResult(answer);
             });
         }
     }

@@ -1,7 +1,8 @@
+// Stand-in for the phone that starts the app: it sets up what the Android head and Xamarin.Forms'
+// platform provide, creates and starts the app, prints what the main page shows, and leaves the app
+// as a phone does.
 using System;
-using System.Collections;
 using System.Linq;
-using System.Reflection;
 using Elronix.Data;
 using Elronix.Helpers;
 using Elronix.Services;
@@ -23,14 +24,9 @@ namespace Elronix.Host
             DependencyService.Register<IInterstitalAdsService, InterstitalAdsService>();
         }
 
-        /// <summary>
-        /// Creates and starts the app as the Android head does, in a fresh process: nothing is
-        /// subscribed to the messaging center but the platform's alerts.
-        /// </summary>
+        /// <summary>Creates and starts the app as the Android head does.</summary>
         public static App Start()
         {
-            var subscriptions = typeof(MessagingCenter).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Single(f => f.Name == "_subscriptions");
-            ((IDictionary)subscriptions.GetValue(MessagingCenter.Instance)).Clear();
             UserAnswers.Listen();
             var app = new App();
             Application.Current = app;

@@ -8,15 +8,15 @@ using System.Threading.Tasks;
 
 namespace Plugin.InAppBilling
 {
-    public enum ItemType { InAppPurchase, Subscription }
+    public enum ItemType { InAppPurchase }
 
-    public enum PurchaseState { Unknown, Purchased, Canceled, PaymentPending, Failed }
+    public enum PurchaseState { Purchased, PaymentPending }
 
     public enum PurchaseError
     {
-        BillingUnavailable, DeveloperError, ItemUnavailable, GeneralError, UserCancelled,
-        AppStoreUnavailable, PaymentNotAllowed, PaymentInvalid, InvalidProduct, ProductRequestFailed,
-        RestoreFailed, ServiceUnavailable, AlreadyOwned, NotOwned, ServiceDisconnected, ServiceTimeout
+        BillingUnavailable, DeveloperError, ItemUnavailable, GeneralError, AppStoreUnavailable,
+        PaymentNotAllowed, PaymentInvalid, InvalidProduct, ProductRequestFailed, ServiceUnavailable,
+        AlreadyOwned, ServiceDisconnected, ServiceTimeout
     }
 
     public class InAppBillingProduct

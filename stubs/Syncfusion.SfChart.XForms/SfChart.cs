@@ -8,17 +8,13 @@ namespace Syncfusion.SfChart.XForms
 {
     public enum CircularSeriesDataMarkerPosition
     {
-        Inside,
-        Outside,
-        OutsideExtended
+        Inside
     }
 
     public enum DataMarkerLabelPosition
     {
         Auto,
-        Inner,
-        Center,
-        Outer
+        Center
     }
 
     public class SfChart : View

@@ -17,8 +17,6 @@ namespace Syncfusion.ListView.XForms
 
     public enum DragAction
     {
-        Start,
-        Dragging,
         Drop
     }
 

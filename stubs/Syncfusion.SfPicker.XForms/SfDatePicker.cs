@@ -8,9 +8,7 @@ namespace Syncfusion.XForms.Pickers
 {
     public enum PickerMode
     {
-        Default,
-        Dialog,
-        RelativeDialog
+        Dialog
     }
 
     public class PickerSelectionChangedEventArgs : EventArgs

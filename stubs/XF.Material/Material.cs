@@ -14,9 +14,9 @@ namespace XF.Material.Forms
 {
     public static class Material
     {
-        public static Application Application { get; private set; }
-
-        public static void Init(Application application) => Application = application;
+        public static void Init(Application application)
+        {
+        }
     }
 }
 
@@ -38,11 +38,10 @@ namespace XF.Material.Forms.UI
 {
     public enum MaterialButtonType
     {
-        Elevated = 1,
-        Flat = 2,
-        Outlined = 3,
-        Text = 4,
-        Icon = 5
+        Elevated,
+        Flat,
+        Text,
+        Icon
     }
 
     public class MaterialIconButton : View

@@ -18,7 +18,7 @@ namespace Xamarin.Essentials
         }
     }
 
-    public enum NetworkAccess { Unknown, None, Local, ConstrainedInternet, Internet }
+    public enum NetworkAccess { None, Internet }
 
     public static class Connectivity
     {
@@ -78,7 +78,6 @@ namespace Xamarin.Essentials
 
     public class PickOptions
     {
-        public string PickerTitle { get; set; }
     }
 
     public class FileResult

@@ -38,7 +38,6 @@ namespace Elronix.Pages {
             this.WorkoutHistory = this;
 
             ResourceDictionary resources = Resources;
-            Resources = resources;
 
             Style detailsValueStyle = new Style(typeof(Label));
             detailsValueStyle.Setters.Add(new Setter { Property = Label.FontSizeProperty, Value = 15d });

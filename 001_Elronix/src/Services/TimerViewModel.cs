@@ -1,5 +1,5 @@
-using Elronix.Messages;
 using Elronix.Data;
+using Elronix.Messages;
 using Elronix.Resources;
 using Elronix.ViewModels;
 using System;

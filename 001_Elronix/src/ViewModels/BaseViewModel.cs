@@ -1,4 +1,3 @@
-using Elronix.Messages;
 using System.Collections.Generic;
 using System.Windows.Input;
 using Xamarin.Forms;
@@ -7,6 +6,7 @@ using System.ComponentModel;
 using Elronix.Data;
 using Elronix.Domain;
 using Elronix.Enums;
+using Elronix.Messages;
 using Elronix.Resources;
 using System.Threading.Tasks;
 using XF.Material.Forms.Models;

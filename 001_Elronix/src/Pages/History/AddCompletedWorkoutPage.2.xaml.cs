@@ -23,7 +23,6 @@ namespace Elronix.Pages.History
             CompletedWorkoutPage = this;
 
             var resources = Resources;
-            Resources = resources;
 
             var deleteExerciseIconStyle = new Style(typeof(Label));
             deleteExerciseIconStyle.Setters.Add(new Setter { Property = Label.FontFamilyProperty, Value = FindStaticResource("MaterialFontFamily") });

@@ -1,9 +1,9 @@
-using Elronix.Messages;
 using Elronix.Data;
 using Elronix.Domain;
 using Elronix.Enums;
 using Elronix.Extensions;
 using Elronix.Helpers;
+using Elronix.Messages;
 using Elronix.Pages.Workout;
 using Elronix.Resources;
 using Elronix.ViewModels.Excercises;
