@@ -88,6 +88,9 @@ namespace Elronix.Tests
 
         protected static T Context<T>(TabbedPage main, int tab) => (T)Top(main, tab).BindingContext;
 
+        /// <summary>The view model of a tab's own page, whatever is shown above it.</summary>
+        protected static T TabContext<T>(TabbedPage main, int tab) => (T)((NavigationPage)main.Children[tab]).RootPage.BindingContext;
+
         /// <summary>Adds an exercise through the exercise type chooser and the exercise list.</summary>
         protected static void ChooseExercise(TabbedPage main, int tab, ExcerciseType type, string name)
         {

@@ -92,7 +92,7 @@ namespace Elronix.Tests
             Assert.Equal(12u, DatabaseManagerSingleton.Instance.GetSingleWorkout(workout.Id).Excercises[0].Series[0].Repeat);
             Assert.Equal(600, DatabaseManagerSingleton.Instance.GetWorkoutStatisticByWorkoutId(workout.Id).WeightedLoadTotal);
             Assert.Contains("12", Texts(Top(main, HistoryTab)));
-            Assert.Equal("LEGS", ((HistoryViewModel)((NavigationPage)main.Children[HistoryTab]).CurrentPage.BindingContext).CollectedMonthWorkouts[0].Workouts[0].Title);
+            Assert.Equal("LEGS", TabContext<HistoryViewModel>(main, HistoryTab).CollectedMonthWorkouts[0].Workouts[0].Title);
         }
 
         [Fact]

@@ -69,7 +69,7 @@ namespace Elronix.Tests
             Assert.Equal(640, DatabaseManagerSingleton.Instance.GetWorkoutStatisticByWorkoutId(workout.Id).WeightedLoadTotal);
             Assert.Equal(80, DatabaseManagerSingleton.Instance.GetAll<Domain.Record>().Single().Result);
             Assert.IsType<WorkoutDetailsPage>(main.Navigation.ModalStack.Last());
-            Assert.Single(((ViewModels.History.HistoryViewModel)((NavigationPage)main.Children[0]).CurrentPage.BindingContext).CollectedMonthWorkouts);
+            Assert.Single(TabContext<ViewModels.History.HistoryViewModel>(main, 0).CollectedMonthWorkouts);
         }
 
         [Fact]
@@ -118,7 +118,7 @@ namespace Elronix.Tests
         public void UnfinishedWorkoutIsContinuedAfterARestart()
         {
             var main = StartAppPastFirstRun();
-            ((SettingsViewModel)((NavigationPage)main.Children[4]).RootPage.BindingContext).StartAfterFinishedSeries = true;
+            TabContext<SettingsViewModel>(main, 4).StartAfterFinishedSeries = true;
             var training = StartEmptyWorkout(main);
             AddExercise(main, training, ExcerciseType.Chest, "Barbell bench press");
             AddExercise(main, training, ExcerciseType.Back, "Pullup");
@@ -173,7 +173,7 @@ namespace Elronix.Tests
         public async Task RestTimerCountsDownAndAlarms()
         {
             var main = StartAppPastFirstRun();
-            var settings = (SettingsViewModel)((NavigationPage)main.Children[4]).RootPage.BindingContext;
+            var settings = TabContext<SettingsViewModel>(main, 4);
             settings.AudioSound = true;
             settings.StartAfterFinishedSeries = true;
             var training = StartEmptyWorkout(main);

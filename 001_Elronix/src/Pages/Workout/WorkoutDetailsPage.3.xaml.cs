@@ -23,8 +23,9 @@ namespace Elronix.Pages.Workout
             var viewModel = new ViewModels.Workout.WorkoutDetailsViewModel(Navigation, workout, title, summary);
             BindingContext = viewModel;
             // The statistics list sits in the page's header, so it is as tall as its rows.
-            StatsListView.HeightRequest = viewModel.ExcerciseWeightStatisticCount * StatsListView.RowHeight;
-            viewModel.PropertyChanged += (s, e) => StatsListView.HeightRequest = viewModel.ExcerciseWeightStatisticCount * StatsListView.RowHeight;
+            void FitStatistics() => StatsListView.HeightRequest = viewModel.ExcerciseWeightStatisticCount * StatsListView.RowHeight;
+            FitStatistics();
+            viewModel.PropertyChanged += (s, e) => FitStatistics();
         }
     }
 }
