@@ -68,8 +68,12 @@ namespace Elronix.Tests
             Assert.Equal((8u, 80d), (set.Repeat, set.Weight));
             Assert.Equal(640, DatabaseManagerSingleton.Instance.GetWorkoutStatisticByWorkoutId(workout.Id).WeightedLoadTotal);
             Assert.Equal(80, DatabaseManagerSingleton.Instance.GetAll<Domain.Record>().Single().Result);
-            Assert.IsType<WorkoutDetailsPage>(main.Navigation.ModalStack.Last());
             Assert.Single(TabContext<ViewModels.History.HistoryViewModel>(main, 0).CollectedMonthWorkouts);
+            var summary = (WorkoutDetailsViewModel)Assert.IsType<WorkoutDetailsPage>(main.Navigation.ModalStack.Last()).BindingContext;
+            summary.WorkoutNotes = "Felt strong";
+            summary.CloseModalCommand.Execute(null);
+            Context<MainWorkoutViewModel>(main, WorkoutTab).ShowPreviousWorkoutCommand.Execute(null);
+            Assert.Equal("Felt strong", ((WorkoutDetailsViewModel)main.Navigation.ModalStack.Last().BindingContext).WorkoutNotes);
         }
 
         [Fact]

@@ -358,13 +358,15 @@ namespace Elronix.ViewModels.Workout
                     // Records are updated only after the finished workout has been written.
                     RecordsHelper.UpdateRecordsAfterWorkout(_domainWorkout);
 
-                    MessagingCenter.Send(_domainWorkout, Constrant.RefreshLastWorkout);
                     // The statistics are built from both the stored workout and the view models,
                     // which still hold every set, finished or not.
                     WorkoutStatistics workoutStatistics = WorkoutStatisticHelper.CreateWorkoutStatictics(_domainWorkout, Exercises);
 
                     DatabaseManagerSingleton.Instance.Add(workoutStatistics);
                     MessagingCenter.Send(Application.Current, Constrant.RefreshHistoryPage);
+                    // Sent after the history refresh, so the Workout tab keeps this object, in which
+                    // the summary stores its note.
+                    MessagingCenter.Send(_domainWorkout, Constrant.RefreshLastWorkout);
                     UserSettings.FinishedWorkoutCounter++;
 
                     if (!UserSettings.IsPremium)
