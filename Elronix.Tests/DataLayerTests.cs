@@ -27,6 +27,7 @@ namespace Elronix.Tests
             var workout = Assert.Single(Db.GetAll<Workout>());
             Assert.Equal(kept.Id, workout.Id);
             Assert.Equal(10u, workout.Excercises.Single().Series.Single().Repeat);
+            Assert.Equal(50, workout.Records.Single().Result);
             Assert.Equal(routines + 1, Db.GetAll<Rutine>().Count);
             Assert.True(Db.GetAll<Settings>().Single().FinishedRestNotification);
         }
@@ -44,6 +45,9 @@ namespace Elronix.Tests
             Assert.Empty(Db.GetAll<Workout>());
             Assert.Equal(2.4, Db.GetAll<AppStatistic>().Single().DatabaseVersion);
             Assert.Equal(22, Db.GetAll<Rutine>().Count);
+            var lSit = SeedExcerciseDataPreparer.PrepareExercisesAddedInVersion2().Single(e => e.Name == ExcerciseName.LSit);
+            var seeded = Db.Get<Excercise>(e => e.Name == ExcerciseName.LSit);
+            Assert.Equal((lSit.HasRepeats, lSit.HasTime), (seeded.HasRepeats, seeded.HasTime));
         }
     }
 }

@@ -46,13 +46,17 @@ namespace Elronix.Tests
         [Fact]
         public void HistoryListsTheMonthsWithTheirWorkouts()
         {
-            FinishedWorkout(LastMonth, (ExcerciseName.BarbellBenchPress, 10, 50));
+            var longWorkout = FinishedWorkout(LastMonth, (ExcerciseName.BarbellBenchPress, 10, 50));
+            var statistics = DatabaseManagerSingleton.Instance.GetWorkoutStatisticByWorkoutId(longWorkout.Id);
+            statistics.TimeSpanTicks = TimeSpan.FromHours(25).Ticks;
+            DatabaseManagerSingleton.Instance.Update(statistics);
             FinishedWorkout(DateTime.Now, (ExcerciseName.Pullup, 8, 0));
             FinishedWorkout(DateTime.Now.AddMinutes(-5), (ExcerciseName.Pullup, 6, 0));
 
             var history = Context<HistoryViewModel>(OpenHistory(), HistoryTab);
 
             Assert.Equal(new[] { 2, 1 }, history.CollectedMonthWorkouts.Select(m => m.Workouts.Count));
+            Assert.Equal("25:00:00", history.CollectedMonthWorkouts[1].Duration);
             Assert.True(history.CollectedMonthWorkouts[0].IsExpanded);
             Assert.False(history.ShowNoWorkoutText);
         }
@@ -61,8 +65,11 @@ namespace Elronix.Tests
         public void DetailsShowTheWorkoutsStatisticsAndRecords()
         {
             FinishedWorkout(DateTime.Now, (ExcerciseName.BarbellBenchPress, 10, 50), (ExcerciseName.BarbellBenchPress, 5, 70));
+            FinishedWorkout(LastMonth);
 
             var main = OpenHistory();
+            Assert.Equal("0 kg", OpenDetails(main, 1).MaxLiftedLoad);
+            Context<WorkoutDetailsViewModel>(main, HistoryTab).CloseModalCommand.Execute(null);
             var details = OpenDetails(main, 0);
 
             Assert.Equal(2, details.SeriesCount);
@@ -80,7 +87,7 @@ namespace Elronix.Tests
         [Fact]
         public void EditedRepsAreStoredWithTheirStatistics()
         {
-            var workout = FinishedWorkout(DateTime.Now, (ExcerciseName.BarbellBenchPress, 10, 50));
+            var workout = FinishedWorkout(DateTime.Today.AddMinutes(30), (ExcerciseName.BarbellBenchPress, 10, 50));
             var main = OpenHistory();
             OpenDetails(main, 0).ManageActionCommand.Execute(new MaterialMenuResult { Index = 0 });
             var edit = Context<EditWorkoutViewModel>(main, HistoryTab);
@@ -90,6 +97,7 @@ namespace Elronix.Tests
             edit.SaveWorkoutCommand.Execute(null);
 
             Assert.Equal(12u, DatabaseManagerSingleton.Instance.GetSingleWorkout(workout.Id).Excercises[0].Series[0].Repeat);
+            Assert.Equal(workout.EndDate, DatabaseManagerSingleton.Instance.GetSingleWorkout(workout.Id).EndDate);
             Assert.Equal(600, DatabaseManagerSingleton.Instance.GetWorkoutStatisticByWorkoutId(workout.Id).WeightedLoadTotal);
             Assert.Contains("12", Texts(Top(main, HistoryTab)));
             Assert.Equal("LEGS", TabContext<HistoryViewModel>(main, HistoryTab).CollectedMonthWorkouts[0].Workouts[0].Title);

@@ -31,9 +31,8 @@ namespace Elronix
             }
             catch (System.Exception e)
             {
-                // Only the inner exception's message is sent; it is null when the failure has no
-                // inner exception.
-                AnatylicsHelper.InformAboutError("pobieranie_cwiczen", e.InnerException?.Message,
+                // The inner exception's message is sent, or the exception's own when it has none.
+                AnatylicsHelper.InformAboutError("pobieranie_cwiczen", e.InnerException?.Message ?? e.Message,
                     "application_cache");
             }
         }

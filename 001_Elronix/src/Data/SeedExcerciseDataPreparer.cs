@@ -289,7 +289,7 @@ namespace Elronix.Data
                 new Excercise(ExcerciseName.FrontPlankWithTwist, abs, "exercise_abs_16.png", "icon_abs_16.png", true, false),
                 new Excercise(ExcerciseName.StandingWheelRollout, abs, "exercise_abs_17.png", "icon_abs_17.png", true, false),
                 new Excercise(ExcerciseName.LyingLegRaise, abs, "exercise_abs_18.png", "icon_abs_18.png", true, false),
-                new Excercise(ExcerciseName.LSit, abs, "exercise_abs_19.png", "icon_abs_19.png", true, false, false, false),
+                new Excercise(ExcerciseName.LSit, abs, "exercise_abs_19.png", "icon_abs_19.png", false, false, false, true),
                 new Excercise(ExcerciseName.VSit, abs, "exercise_abs_20.png", "icon_abs_20.png"),
                 new Excercise(ExcerciseName.SeatedLegRaise, abs, "exercise_abs_21.png", "icon_abs_21.png"),
                 new Excercise(ExcerciseName.SmithHipRaise, abs, "exercise_abs_22.png", "icon_abs_22.png", true, true),

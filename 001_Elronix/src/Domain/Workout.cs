@@ -35,7 +35,7 @@ namespace Elronix.Domain
         public List<WorkoutExcercise> Excercises { get; set; }
 
         [OneToMany(CascadeOperations = CascadeOperation.CascadeRead)]
-        public List<Record> Records { get; }
+        public List<Record> Records { get; set; }
 
         public Workout()
         {

@@ -29,8 +29,8 @@ namespace Elronix.Helpers
                     {
                         var currentRecord = databaseRecords.FirstOrDefault(r => r.Name == exerciseDetail.Name);
                         // Weighted exercises record the heaviest set and others the most
-                        // repetitions; Max throws if an exercise has no series.
-                        double result = exerciseDetail.HasWeight ? e.Series.Max(s => s.Weight) : e.Series.Max(s => s.Repeat);
+                        // repetitions; an exercise with no series gives 0.
+                        double result = exerciseDetail.HasWeight ? e.Series.Select(s => s.Weight).DefaultIfEmpty().Max() : e.Series.Select(s => s.Repeat).DefaultIfEmpty().Max();
 
 
                         if (currentRecord != null)

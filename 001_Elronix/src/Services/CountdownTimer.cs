@@ -39,11 +39,13 @@ namespace Elronix.Services
                         }
                         token.ThrowIfCancellationRequested();
 
+                        // The queued send runs later, so it takes this tick's value, not the loop's.
+                        var tickTime = currentTime;
                         Device.BeginInvokeOnMainThread(() =>
                         {
                             // UI listeners get the tick on the main thread, but the notification
                             // update below is sent from the worker thread.
-                            MessagingCenter.Send<TimerMessage>(new TimerMessage(currentTime), Constrant.TickedMessage);
+                            MessagingCenter.Send<TimerMessage>(new TimerMessage(tickTime), Constrant.TickedMessage);
                         });
 
                         MessagingCenter.Send(new UpdateTimerNotificationMessage(currentTime), Constrant.UpdateTimerNotificationMessage);
@@ -59,7 +61,7 @@ namespace Elronix.Services
                     }
                     catch (FeatureNotSupportedException)
                     {
-                        // Vibrate not supported on device
+                        // A feature the device lacks ends the count.
                         break;
                     }
                     catch (Exception ex)
@@ -87,7 +89,14 @@ namespace Elronix.Services
         {
             if (UserSettings.Vibrate)
             {
-                Vibration.Vibrate(TimeSpan.FromSeconds(1));
+                try
+                {
+                    Vibration.Vibrate(TimeSpan.FromSeconds(1));
+                }
+                catch (FeatureNotSupportedException)
+                {
+                    // Vibrate not supported on device; the sound, notification and stop still run.
+                }
             }
         }
 

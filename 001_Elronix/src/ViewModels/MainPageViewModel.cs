@@ -24,9 +24,9 @@ namespace Elronix.ViewModels
          {
             var userProfil = new Profil();
             if(DatabaseManagerSingleton.Instance.GetAll<Profil>().Count != 0) userProfil = DatabaseManagerSingleton.Instance.GetAll<Profil>().First();
-            // The constructor blocks until the modal push finishes, so the settings below are read
-            // only after the profile page has been put on the stack.
-            Task.Run(async () => { await Navigation.PushModalAsync(new CollectUserDataPage(userProfil)).ConfigureAwait(false); }).Wait();
+            // The push runs on the calling main thread; the main page is not shown yet, so the
+            // profile page is put on its modal stack at once.
+            _ = Navigation.PushModalAsync(new CollectUserDataPage(userProfil));
           }
 
          var settings = DatabaseManagerSingleton.Instance.GetAll<Settings>().First();

@@ -267,7 +267,7 @@ namespace Elronix.ViewModels
                 "180"
             };
 
-            var value = await MaterialDialog.Instance.SelectActionAsync(AppResources.ChooseUnits, restTimeValues).ConfigureAwait(false);
+            var value = await MaterialDialog.Instance.SelectActionAsync(AppResources.DefaultRestTime, restTimeValues).ConfigureAwait(false);
             if (value != -1)
             {
                 // For example, index 2 gives "60", which becomes DefaultTimer 60.

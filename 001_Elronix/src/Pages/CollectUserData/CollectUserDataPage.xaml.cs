@@ -22,9 +22,9 @@ namespace Elronix.Pages.CollectUserData
 
             this.InitializeComponent();
 
-            // Starts fully transparent so the later FadeTo(1) in Button_Clicked has a visible
-            // fade-in.
+            // Both start fully transparent so the later FadeTo(1) calls have a visible fade-in.
             this.ExperienceContainer.Opacity = 0;
+            this.UserDataContainer.Opacity = 0;
             this.GoalContainer.IsVisible = true;
             this.ExperienceContainer.IsVisible = false;
             this.UserDataContainer.IsVisible = false;

@@ -27,11 +27,11 @@ namespace Elronix.Pages.Settings
             try
             {
                 // ConfigureAwait(false) lets the continuation run off the UI thread, so everything
-                // that touches the page after the prompt is posted back with
-                // BeginInvokeOnMainThread.
+                // that touches the page after the prompt runs through InvokeOnMainThreadAsync,
+                // whose failures reach the catch below.
                 if (await DisplayAlert(AppResources.Backup, AppResources.BackupQuestion, AppResources.CommunicationYes, AppResources.CommunicationNo).ConfigureAwait(false))
                 {
-                    Device.BeginInvokeOnMainThread(async () =>
+                    await Device.InvokeOnMainThreadAsync(async () =>
                     {
                         // A status other than Granted leads to a request. Only an explicit Denied
                         // stops the backup; any other answer carries on.
@@ -67,11 +67,11 @@ namespace Elronix.Pages.Settings
             {
                 if (await DisplayAlert(AppResources.Import, AppResources.ImportQuestion, AppResources.CommunicationYes, AppResources.CommunicationNo).ConfigureAwait(false))
                 {
-                    Device.BeginInvokeOnMainThread(async () =>
+                    await Device.InvokeOnMainThreadAsync(async () =>
                     {
                         if (await Permissions.CheckStatusAsync<Permissions.StorageRead>().ConfigureAwait(true) != PermissionStatus.Granted)
                         {
-                            if ((await Permissions.RequestAsync<Permissions.StorageWrite>().ConfigureAwait(true)) == PermissionStatus.Denied)
+                            if ((await Permissions.RequestAsync<Permissions.StorageRead>().ConfigureAwait(true)) == PermissionStatus.Denied)
                             {
                                 return;
                             }
@@ -142,7 +142,7 @@ namespace Elronix.Pages.Settings
         private async System.Threading.Tasks.Task<bool> ValidateFile(FileResult fileData)
         {
             var result = false;
-            var stream = await fileData.OpenReadAsync();
+            using var stream = await fileData.OpenReadAsync();
             // A missing or empty stream is rejected before any bytes are read.
             if (stream == null || stream.Length == 0)
             {

@@ -173,7 +173,7 @@ namespace Elronix.ViewModels.Excercises
         /// </summary>
         private async Task DeleteExcercise(ExcerciseDetailsViewModel excerciseVM)
         {
-            var delete = await Application.Current.MainPage.DisplayAlert(Resources.AppResources.CommunicationDeleteTitle, Resources.AppResources.CommunicationDeleteExcerciseQuestion + " " + excerciseVM.Name, Resources.AppResources.CommunicationYes, Resources.AppResources.CommunicationNo).ConfigureAwait(false);
+            var delete = await Application.Current.MainPage.DisplayAlert(Resources.AppResources.CommunicationDeleteTitle, Resources.AppResources.CommunicationDeleteExcerciseQuestion + " " + excerciseVM.Name, Resources.AppResources.CommunicationYes, Resources.AppResources.CommunicationNo).ConfigureAwait(true);
             if (delete)
             {
                 var excercise = DatabaseManagerSingleton.Instance.Get<Excercise>(excerciseVM.ExerciseId);

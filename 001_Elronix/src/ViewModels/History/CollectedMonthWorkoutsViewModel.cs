@@ -98,11 +98,10 @@ namespace Elronix.ViewModels.History
 				Workouts.Add(workout);
 			}
 
-			// Only hours, minutes and seconds are printed, so whole days are dropped: 26 hours of
-			// summed ticks shows as "02:00:00".
+			// Whole days count as hours: 26 hours of summed ticks shows as "26:00:00".
 			var durationTimeSpan = new TimeSpan(ticks);
 
-			Duration = durationTimeSpan.Hours.ToString(CultureInfo.CurrentCulture).PadLeft(2, '0') + ":"
+			Duration = ((int)durationTimeSpan.TotalHours).ToString(CultureInfo.CurrentCulture).PadLeft(2, '0') + ":"
 					  + durationTimeSpan.Minutes.ToString(CultureInfo.CurrentCulture).PadLeft(2, '0') + ":"
 					  + durationTimeSpan.Seconds.ToString(CultureInfo.CurrentCulture).PadLeft(2, '0');
 

@@ -80,7 +80,7 @@ namespace Elronix.ViewModels.Rutines
                     {
                         bool answer = await Application.Current.MainPage.DisplayAlert(AppResources.CommunicationDeleteTitle, 
                             AppResources.CommunicationDeleteRoutineQuestion + ": " + routine.Name +"?", AppResources.CommunicationYes, 
-                            AppResources.CommunicationNo).ConfigureAwait(false);
+                            AppResources.CommunicationNo).ConfigureAwait(true);
 
                         if (answer)
                         {

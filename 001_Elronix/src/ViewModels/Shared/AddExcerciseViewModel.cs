@@ -182,7 +182,7 @@ namespace Elronix.ViewModels.Shared
         {
             if (exerciseVM != null)
             {
-                if (await App.Current.MainPage.DisplayAlert(AppResources.CommunicationDeleteTitle, AppResources.CommunicationDeleteExcerciseQuestion + " " + exerciseVM.Name, AppResources.CommunicationYes, AppResources.CommunicationNo).ConfigureAwait(false))
+                if (await App.Current.MainPage.DisplayAlert(AppResources.CommunicationDeleteTitle, AppResources.CommunicationDeleteExcerciseQuestion + " " + exerciseVM.Name, AppResources.CommunicationYes, AppResources.CommunicationNo).ConfigureAwait(true))
                 {
                     var exercise = DatabaseManagerSingleton.Instance.Get<Excercise>(exerciseVM.ExerciseId);
                     if (exercise != null)

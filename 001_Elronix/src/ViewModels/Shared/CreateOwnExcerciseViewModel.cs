@@ -48,11 +48,12 @@ namespace Elronix.ViewModels.Shared
             ExerciseAlreadyExistError = false;
             ShowErrorInformation = false;
 
-            // Single quotes are doubled to escape the name in the SQL literal; LIKE also makes the
-            // duplicate check case-insensitive for ASCII letters.
+            // Single quotes are doubled to escape the name in the SQL literal, and LIKE's wildcards
+            // are escaped so they match only themselves; LIKE also makes the duplicate check
+            // case-insensitive for ASCII letters.
             var ownExercise = DatabaseManagerSingleton.Instance.Get<Excercise>("Select * FROM excercises" +
                                                                                " where IsOwn = 1" +
-                                                                               " AND OwnName LIKE '" + Name?.Replace("'", "''") + "'")
+                                                                               " AND OwnName LIKE '" + Name?.Replace("'", "''").Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_") + "' ESCAPE '\\'")
                                                                .FirstOrDefault();
             // The duplicate check runs before validation, so an empty name may first report a
             // duplicate.

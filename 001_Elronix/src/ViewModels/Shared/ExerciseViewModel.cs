@@ -97,9 +97,8 @@ namespace Elronix.ViewModels.Shared
         #region Public Methods
         public void AddSeries()
         {
-            // The new set gets its number from the current count, which is one less than the
-            // 1-based numbering used for loaded sets.
-            int seriesIndex = this.Count;
+            // Sets are numbered from 1, as the loaded sets are.
+            int seriesIndex = this.Count + 1;
             Add(new SeriesViewModel(new Series(), seriesIndex, _exerciseRepeatsVisibility, _exerciseWeightVisibility, _exerciseTimeVisibility));
         }
 

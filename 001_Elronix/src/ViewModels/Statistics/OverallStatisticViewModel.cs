@@ -141,8 +141,11 @@ namespace Elronix.ViewModels.Statistics
       foreach (var item in workoutExercise)
       {
         Excercise? basicExercise = ApplicationCache.GetExcerciseFromCache(item.DatabaseExcerciseId);
-        // An exercise missing from the cache matches a null type, yet the new entry below reads
-        // basicExercise.Type.
+        // An exercise missing from the cache has no body part to count under.
+        if (basicExercise == null)
+        {
+          continue;
+        }
         var bodyPartSummary = BodyPartSummaryList.FirstOrDefault(bps => bps.ExerciseType == basicExercise?.Type);
         if (bodyPartSummary == null)
         {

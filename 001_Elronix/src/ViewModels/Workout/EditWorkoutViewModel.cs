@@ -54,8 +54,8 @@ namespace Elronix.ViewModels.Workout
             {
                 _workout = workout;
                 Title = workout.Title;
-                // Seconds are dropped because only hour and minute can be edited; the date comes
-                // back from the original StartDate on save.
+                // Seconds are dropped because only hour and minute can be edited; each date comes
+                // back from the original StartDate or EndDate on save.
                 StartDate = new TimeSpan(workout.StartDate.Hour, workout.StartDate.Minute, 0);
                 EndDate = new TimeSpan(workout.EndDate.Hour, workout.EndDate.Minute, 0);
 
@@ -69,14 +69,14 @@ namespace Elronix.ViewModels.Workout
 
         private async Task SaveWorkout( WorkoutStatistics workoutStatistic)
         {
-            var answer = await Application.Current.MainPage.DisplayAlert(AppResources.CommunicationAttention, AppResources.CommunicationSaveWorkoutQuestion, AppResources.CommunicationYes, AppResources.CommunicationNo).ConfigureAwait(false);
+            var answer = await Application.Current.MainPage.DisplayAlert(AppResources.CommunicationAttention, AppResources.CommunicationSaveWorkoutQuestion, AppResources.CommunicationYes, AppResources.CommunicationNo).ConfigureAwait(true);
             if (answer)
             {
                 _workout.Title = Title;
                 _workout.StartDate = new DateTime(_workout.StartDate.Year, _workout.StartDate.Month, _workout.StartDate.Day, StartDate.Hours, StartDate.Minutes, 0);
-                // The end time is put on the start day, so a workout that ran past midnight ends
-                // before it starts after saving.
-                _workout.EndDate = new DateTime(_workout.StartDate.Year, _workout.StartDate.Month, _workout.StartDate.Day, EndDate.Hours, EndDate.Minutes, 0);
+                // The end time stays on its own day, so a workout that ran past midnight still ends
+                // after it starts.
+                _workout.EndDate = new DateTime(_workout.EndDate.Year, _workout.EndDate.Month, _workout.EndDate.Day, EndDate.Hours, EndDate.Minutes, 0);
                 
                 foreach(var exerciseVM in Exercises)
                 {

@@ -213,6 +213,8 @@ namespace Elronix.ViewModels.Workout
                 // Example: 3 of 5 series finished across all exercises gives "Series: 3/5".
                 UnfinishedWorkoutSeries = $"{AppResources.Series}: {series.Count(s => s.IsFinished)}/{series.Count}";
                 UnfinishedWorkoutExcercises = $"{AppResources.ExcercisesAmount.ToLower(CultureInfo.CurrentCulture)}: {finishedExcercises}/{UnfinishedWorkout.Excercises.Count}";
+                NotifyPropertyChanged(nameof(UnfinishedWorkoutSeries));
+                NotifyPropertyChanged(nameof(UnfinishedWorkoutExcercises));
                 ShowUnfinishedWorkout = true;
             }
             else

@@ -28,7 +28,7 @@ namespace Elronix.ViewModels.Workout
             // removed from the stack so Back skips it.
             MessagingCenter.Subscribe<RutineViewModel>(this, Constrant.Start, async rutine =>
             {
-                await StartNewTraining(rutine).ConfigureAwait(false);
+                await StartNewTraining(rutine).ConfigureAwait(true);
                 var page = Navigation.NavigationStack.FirstOrDefault(p => p.ClassId == "PreparedWorkoutsId");
                 if (page is not null)
                 {

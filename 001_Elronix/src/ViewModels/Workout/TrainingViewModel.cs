@@ -128,7 +128,7 @@ namespace Elronix.ViewModels.Workout
 
         void RemoveSeries()
         {
-            if (ActiveExercise >= 0 && Exercises.Count >= ActiveExercise)
+            if (ActiveExercise >= 0 && Exercises.Count > ActiveExercise)
             {
                 ExerciseViewModel exerciseVM = Exercises[ActiveExercise];
 
@@ -145,7 +145,7 @@ namespace Elronix.ViewModels.Workout
 
         void AddSeries()
         {
-            if (ActiveExercise >= 0 && Exercises.Count >= ActiveExercise)
+            if (ActiveExercise >= 0 && Exercises.Count > ActiveExercise)
             {
                 ExerciseViewModel exercise = Exercises[ActiveExercise];
 
@@ -206,7 +206,7 @@ namespace Elronix.ViewModels.Workout
 
         async Task GetExerciseHistory()
         {
-            if (Exercises.Count >= ActiveExercise)
+            if (Exercises.Count > ActiveExercise)
             {
                 var exerciseVM = Exercises[ActiveExercise];
                 if (exerciseVM != null)
@@ -244,7 +244,7 @@ namespace Elronix.ViewModels.Workout
 
         async Task RemoveExerciseAsync()
         {
-            if (Exercises.Count >= ActiveExercise)
+            if (Exercises.Count > ActiveExercise)
             {
                 try
                 {
@@ -284,7 +284,7 @@ namespace Elronix.ViewModels.Workout
             {
                 await Application.Current.MainPage.DisplayAlert(AppResources.ExerciseNotes, AppResources.ExerciseNotesNoExercise, AppResources.Ok).ConfigureAwait(false);
             }
-            else if (Exercises.Count >= ActiveExercise)
+            else if (Exercises.Count > ActiveExercise)
             {
                 var exerciseVM = Exercises[ActiveExercise];
                 if (exerciseVM != null)
@@ -302,7 +302,7 @@ namespace Elronix.ViewModels.Workout
 
         void ReplaceExercise()
         {
-            if (Exercises.Count > 0 && Exercises.Count >= ActiveExercise)
+            if (Exercises.Count > 0 && Exercises.Count > ActiveExercise)
             {
                 try
                 {
@@ -548,7 +548,8 @@ namespace Elronix.ViewModels.Workout
                          ShowActiveExerciseButtons = true;
                      }
 
-                     SaveUnfinishedWorkout();
+                     // Queued behind the default set that AddSeries queues, so the save holds it.
+                     Device.BeginInvokeOnMainThread(SaveUnfinishedWorkout);
                  });
             });
 
@@ -558,14 +559,14 @@ namespace Elronix.ViewModels.Workout
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    if (Exercises.Count >= ActiveExercise)
+                    if (Exercises.Count > ActiveExercise)
                     {
                         var exerciseVM = new ExerciseViewModel(new WorkoutExcercise(exercise.Id),
                             exercise, false);
                         Exercises[ActiveExercise] = exerciseVM;
                         CopySeriesFromLastWorkoutOrAddNewOne(exercise, exerciseVM);
 
-                        SaveUnfinishedWorkout();
+                        Device.BeginInvokeOnMainThread(SaveUnfinishedWorkout);
                     }
                 });
             });
@@ -580,7 +581,7 @@ namespace Elronix.ViewModels.Workout
             {
                 if (Exercises.Count > 0)
                 {
-                    if (Exercises.Count >= ActiveExercise)
+                    if (Exercises.Count > ActiveExercise)
                     {
                         Exercises[ActiveExercise].Notes = notes;
                     }

@@ -238,16 +238,15 @@ namespace Elronix.ViewModels.Workout
       if (WorkoutStatistics != null)
       {
         TimeSpan duration = new TimeSpan(WorkoutStatistics.TimeSpanTicks);
-        // Only hours, minutes and seconds are shown, so days drop out; 1 day 2 h 3 min 4 s shows
-        // as 02:03:04.
-        WorkoutDuration = $"{duration.Hours.ToString(CultureInfo.CurrentCulture).PadLeft(2, '0')}:{duration.Minutes.ToString(CultureInfo.CurrentCulture).PadLeft(2, '0')}:{duration.Seconds.ToString(CultureInfo.CurrentCulture).PadLeft(2, '0')}";
+        // Whole days count as hours; 1 day 2 h 3 min 4 s shows as 26:03:04.
+        WorkoutDuration = $"{((int)duration.TotalHours).ToString(CultureInfo.CurrentCulture).PadLeft(2, '0')}:{duration.Minutes.ToString(CultureInfo.CurrentCulture).PadLeft(2, '0')}:{duration.Seconds.ToString(CultureInfo.CurrentCulture).PadLeft(2, '0')}";
         SeriesCount = WorkoutStatistics.SeriesAmount;
         TotalWeightText = $"{WorkoutStatistics.WeightedLoadTotal} {WeightUnit}";
         RepsAmount = $"{WorkoutStatistics.RepsAmount}";
 
         // Heaviest single set across all exercises, e.g. sets of 40 and 60 in one exercise and 55
-        // in another give 60. With no exercises the outer Max throws on an empty sequence.
-        MaxLiftedLoad = $"{Excercises.Select(e => e.Max(s => WeightValueToDoubleConverter.ConvertToDouble(s.Weight))).Max()} {WeightUnit}";
+        // in another give 60. With no exercises or no sets it is 0.
+        MaxLiftedLoad = $"{Excercises.Select(e => e.Select(s => WeightValueToDoubleConverter.ConvertToDouble(s.Weight)).DefaultIfEmpty().Max()).DefaultIfEmpty().Max()} {WeightUnit}";
 
         FillExerciseWeightStatistic();
         ExcerciseWeightStatisticCount = ExerciseWeightStatisticList.Count;
