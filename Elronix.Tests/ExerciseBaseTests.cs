@@ -5,6 +5,7 @@ using Elronix.Domain;
 using Elronix.Enums;
 using Elronix.ViewModels.Excercises;
 using Elronix.ViewModels.Shared;
+using Elronix.ViewModels.Workout;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using XF.Material.Forms.Models;
@@ -15,6 +16,7 @@ namespace Elronix.Tests
     public class ExerciseBaseTests : AppHost
     {
         private const int GuideTab = 5;
+        private const int WorkoutTab = 2;
 
         private static ExerciseListViewModel OpenList(TabbedPage main, ExcerciseType type)
         {
@@ -78,8 +80,23 @@ namespace Elronix.Tests
         public void OwnExerciseIsRenamedAndDeleted()
         {
             var main = StartAppPastFirstRun();
-            CreateOwn(main, OpenList(main, ExcerciseType.Chest), "Ring fly", "Chest");
+            var list = OpenList(main, ExcerciseType.Chest);
+            CreateOwn(main, list, "Ring fly", "Chest");
+            CreateOwn(main, list, "Ring dip", "Chest");
             main.Navigation.PopModalAsync();
+
+            // Deleted from the exercise picker of a workout, it stays out of the picker's search.
+            Context<MainWorkoutViewModel>(main, WorkoutTab).StartWorkoutCommand.Execute(null);
+            Context<StartWorkoutViewModel>(main, WorkoutTab).CleanTrainingCommand.Execute(null);
+            Context<TrainingViewModel>(main, WorkoutTab).AddExerciseCommand.Execute(null);
+            Context<ChoseExcerciseTypeViewModel>(main, WorkoutTab).ChooseExerciseCommand.Execute(ExcerciseType.Own);
+            var picker = Context<AddExcerciseViewModel>(main, WorkoutTab);
+            picker.ManageOwnExercisesCommand.Execute(new MaterialMenuResult { Index = 1, Parameter = picker.ExercisesDetails.Single(e => e.Name == "Ring dip") });
+            picker.SearchExerciseCommand.Execute("");
+            Assert.Equal("Ring fly", picker.ExercisesDetails.Single().Name);
+            picker.CloseModalCommand.Execute(null);
+            Context<ChoseExcerciseTypeViewModel>(main, WorkoutTab).CloseModalCommand.Execute(null);
+
             var own = OpenList(main, ExcerciseType.Own);
             var item = own.ExcercisesDetails.Single();
 
