@@ -10,6 +10,7 @@ using Elronix.Enums;
 using Elronix.Helpers;
 using Elronix.ViewModels.CollectUserData;
 using Elronix.ViewModels.Shared;
+using Elronix.ViewModels.Workout;
 using Xamarin.Forms;
 using Xunit;
 
@@ -22,6 +23,8 @@ namespace Elronix.Tests
     /// </summary>
     public abstract class AppHost
     {
+        protected const int WorkoutTab = 2;
+
         private static bool _initialized;
 
         protected AppHost()
@@ -90,6 +93,14 @@ namespace Elronix.Tests
 
         /// <summary>The view model of a tab's own page, whatever is shown above it.</summary>
         protected static T TabContext<T>(TabbedPage main, int tab) => (T)((NavigationPage)main.Children[tab]).RootPage.BindingContext;
+
+        /// <summary>Starts an empty workout from the Workout tab.</summary>
+        protected static TrainingViewModel StartEmptyWorkout(TabbedPage main)
+        {
+            Context<MainWorkoutViewModel>(main, WorkoutTab).StartWorkoutCommand.Execute(null);
+            Context<StartWorkoutViewModel>(main, WorkoutTab).CleanTrainingCommand.Execute(null);
+            return Context<TrainingViewModel>(main, WorkoutTab);
+        }
 
         /// <summary>Adds an exercise through the exercise type chooser and the exercise list.</summary>
         protected static void ChooseExercise(TabbedPage main, int tab, ExcerciseType type, string name)

@@ -17,7 +17,7 @@ namespace Elronix.Tests
             var main = (TabbedPage)StartApp().MainPage;
 
             Assert.Equal(new[] { "History", "Routines", "Workout", "Profile", "Settings", "Exercise bases", "Premium", "About" }, main.Children.Select(t => t.Title));
-            Assert.Same(main.Children[2], main.CurrentPage);
+            Assert.Same(main.Children[WorkoutTab], main.CurrentPage);
             Assert.IsType<CollectUserDataPage>(Assert.Single(main.Navigation.ModalStack));
             Assert.Equal(22, DatabaseManagerSingleton.Instance.GetAll<Rutine>().Count);
         }

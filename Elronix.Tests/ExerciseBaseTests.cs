@@ -5,7 +5,6 @@ using Elronix.Domain;
 using Elronix.Enums;
 using Elronix.ViewModels.Excercises;
 using Elronix.ViewModels.Shared;
-using Elronix.ViewModels.Workout;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using XF.Material.Forms.Models;
@@ -16,7 +15,6 @@ namespace Elronix.Tests
     public class ExerciseBaseTests : AppHost
     {
         private const int GuideTab = 5;
-        private const int WorkoutTab = 2;
 
         private static ExerciseListViewModel OpenList(TabbedPage main, ExcerciseType type)
         {
@@ -86,9 +84,7 @@ namespace Elronix.Tests
             main.Navigation.PopModalAsync();
 
             // Deleted from the exercise picker of a workout, it stays out of the picker's search.
-            Context<MainWorkoutViewModel>(main, WorkoutTab).StartWorkoutCommand.Execute(null);
-            Context<StartWorkoutViewModel>(main, WorkoutTab).CleanTrainingCommand.Execute(null);
-            Context<TrainingViewModel>(main, WorkoutTab).AddExerciseCommand.Execute(null);
+            StartEmptyWorkout(main).AddExerciseCommand.Execute(null);
             Context<ChoseExcerciseTypeViewModel>(main, WorkoutTab).ChooseExerciseCommand.Execute(ExcerciseType.Own);
             var picker = Context<AddExcerciseViewModel>(main, WorkoutTab);
             picker.ManageOwnExercisesCommand.Execute(new MaterialMenuResult { Index = 1, Parameter = picker.ExercisesDetails.Single(e => e.Name == "Ring dip") });

@@ -96,8 +96,9 @@ namespace Elronix.Tests
             edit.Title = "Legs";
             edit.SaveWorkoutCommand.Execute(null);
 
-            Assert.Equal(12u, DatabaseManagerSingleton.Instance.GetSingleWorkout(workout.Id).Excercises[0].Series[0].Repeat);
-            Assert.Equal(workout.EndDate, DatabaseManagerSingleton.Instance.GetSingleWorkout(workout.Id).EndDate);
+            var stored = DatabaseManagerSingleton.Instance.GetSingleWorkout(workout.Id);
+            Assert.Equal(12u, stored.Excercises[0].Series[0].Repeat);
+            Assert.Equal(workout.EndDate, stored.EndDate);
             Assert.Equal(600, DatabaseManagerSingleton.Instance.GetWorkoutStatisticByWorkoutId(workout.Id).WeightedLoadTotal);
             Assert.Contains("12", Texts(Top(main, HistoryTab)));
             Assert.Equal("LEGS", TabContext<HistoryViewModel>(main, HistoryTab).CollectedMonthWorkouts[0].Workouts[0].Title);
@@ -116,7 +117,7 @@ namespace Elronix.Tests
             Assert.Empty(DatabaseManagerSingleton.Instance.GetAll<Domain.Record>());
             Assert.Empty(DatabaseManagerSingleton.Instance.GetAll<WorkoutExcercise>(e => e.RutineId == 0));
             Assert.Empty(Context<HistoryViewModel>(main, HistoryTab).CollectedMonthWorkouts);
-            Assert.False(Context<MainWorkoutViewModel>(main, 2).ShowPreviousTrainingContainer);
+            Assert.False(Context<MainWorkoutViewModel>(main, WorkoutTab).ShowPreviousTrainingContainer);
         }
 
         [Fact]
@@ -129,8 +130,8 @@ namespace Elronix.Tests
 
             OpenDetails(main, 0).ManageActionCommand.Execute(new MaterialMenuResult { Index = 2 });
 
-            Assert.Same(main.Children[2], main.CurrentPage);
-            var training = Context<TrainingViewModel>(main, 2);
+            Assert.Same(main.Children[WorkoutTab], main.CurrentPage);
+            var training = Context<TrainingViewModel>(main, WorkoutTab);
             Assert.Equal(new[] { "Barbell bench press", "Pullup" }, training.Exercises.Select(e => e.ExerciseName));
             Assert.All(training.Exercises.SelectMany(e => e), set => Assert.False(set.IsFinished));
             Assert.Equal(2, DatabaseManagerSingleton.Instance.GetAll<Workout>().Count);

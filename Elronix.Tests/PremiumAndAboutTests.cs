@@ -53,7 +53,7 @@ namespace Elronix.Tests
                 premium.PurchaseCommand.Execute(null);
 
                 Assert.True(premium.IsUserPremium);
-                Assert.False(Context<MainWorkoutViewModel>(main, 2).ShowAdd);
+                Assert.False(Context<MainWorkoutViewModel>(main, WorkoutTab).ShowAdd);
                 Assert.True(DatabaseManagerSingleton.Instance.GetAll<Settings>().Single().IsPremium);
                 Assert.Equal("Remove ads purchase completed", UserAnswers.LastAlert);
             }
@@ -124,7 +124,7 @@ namespace Elronix.Tests
             var main = StartAppPastFirstRun();
             var requests = CrossAppRating.Current.Requests.Count;
 
-            Context<MainWorkoutViewModel>(main, 2).ShowPreviousWorkoutCommand.Execute(null);
+            Context<MainWorkoutViewModel>(main, WorkoutTab).ShowPreviousWorkoutCommand.Execute(null);
             await Eventually(() => NavigationExtension.PopupStack.LastOrDefault() is RateAppView);
             var rate = NavigationExtension.PopupStack.Last();
             var star = rate.FindByName<Label>("star_5");

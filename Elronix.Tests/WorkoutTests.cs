@@ -22,15 +22,6 @@ namespace Elronix.Tests
 {
     public class WorkoutTests : AppHost
     {
-        private const int WorkoutTab = 2;
-
-        private static TrainingViewModel StartEmptyWorkout(TabbedPage main)
-        {
-            Context<MainWorkoutViewModel>(main, WorkoutTab).StartWorkoutCommand.Execute(null);
-            Context<StartWorkoutViewModel>(main, WorkoutTab).CleanTrainingCommand.Execute(null);
-            return Context<TrainingViewModel>(main, WorkoutTab);
-        }
-
         private static void AddExercise(TabbedPage main, TrainingViewModel training, ExcerciseType type, string name)
         {
             training.AddExerciseCommand.Execute(null);

@@ -246,7 +246,7 @@ namespace Elronix.ViewModels.Workout
 
         // Heaviest single set across all exercises, e.g. sets of 40 and 60 in one exercise and 55
         // in another give 60. With no exercises or no sets it is 0.
-        MaxLiftedLoad = $"{Excercises.Select(e => e.Select(s => WeightValueToDoubleConverter.ConvertToDouble(s.Weight)).DefaultIfEmpty().Max()).DefaultIfEmpty().Max()} {WeightUnit}";
+        MaxLiftedLoad = $"{Excercises.SelectMany(e => e).Select(s => WeightValueToDoubleConverter.ConvertToDouble(s.Weight)).DefaultIfEmpty().Max()} {WeightUnit}";
 
         FillExerciseWeightStatistic();
         ExcerciseWeightStatisticCount = ExerciseWeightStatisticList.Count;
