@@ -43,7 +43,7 @@ namespace Elronix.Pages.CollectUserData
             return true;
         }
 
-        private void Button_Clicked(object sender, EventArgs e)
+        private void Goal_Clicked(object sender, EventArgs e)
         {
             _ = Task.Run(
                 async () => await this.GoalContainer.FadeTo(0, 1500).ConfigureAwait(false));
@@ -57,7 +57,7 @@ namespace Elronix.Pages.CollectUserData
         /// <summary>
         /// Moves from the experience step to the final step, which also shows NextStepButton.
         /// </summary>
-        private void Button_Clicked_1(object sender, EventArgs e)
+        private void Experience_Clicked(object sender, EventArgs e)
         {
             _ = Task.Run(
                 async () => await this.ExperienceContainer.FadeTo(0, 1500).ConfigureAwait(false));

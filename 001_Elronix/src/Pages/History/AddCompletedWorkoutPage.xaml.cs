@@ -24,7 +24,7 @@ namespace Elronix.Pages.History
             // Listens for the request to scroll to a newly added exercise. The page subscribes
             // with itself as the key, so the subscription lasts for the life of this page unless
             // it is removed elsewhere.
-            MessagingCenter.Subscribe<ScroolExerciseToBottom>(this, Constrant.ScroolListViewToBottom, (RoutineExercise) =>
+            MessagingCenter.Subscribe<ScroolExerciseToBottom>(this, Constrant.ScroolListViewToBottom, message =>
             {   
                 // scrool to bottom of new excercise
                 Device.BeginInvokeOnMainThread(() =>
@@ -35,7 +35,7 @@ namespace Elronix.Pages.History
                     {
                         // The exercise is matched by name, so with duplicate names the first group
                         // is used. If nothing matches, excercise and lastSerie stay null.
-                        var excercise = ExerciseListView.ItemsSource.Cast<RutineExcerciseViewModel>().FirstOrDefault(e => e.ExcerciseName == RoutineExercise.Exercise.ExcerciseName);
+                        var excercise = ExerciseListView.ItemsSource.Cast<RutineExcerciseViewModel>().FirstOrDefault(e => e.ExcerciseName == message.Exercise.ExcerciseName);
                         SeriesViewModel lastSerie = excercise?.LastOrDefault();
                         ExerciseListView.ScrollTo(lastSerie, excercise, ScrollToPosition.MakeVisible, true);
                     }
@@ -51,7 +51,7 @@ namespace Elronix.Pages.History
         }
 
 
-        private object LoadGroupHeaderTemplate() => new ld { parentValues = new object[] { this } }.LoadDataTemplate();
+        private object LoadGroupHeaderTemplate() => new ExerciseHeaderTemplate { parentValues = new object[] { this } }.LoadDataTemplate();
 
         private object LoadExerciseTemplate() => ((DataTemplate)Resources["SeriesTemplate"]).CreateContent();
 

@@ -18,10 +18,10 @@ namespace Elronix.Pages.Rutines
             ExerciseListView.ItemTemplate = new DataTemplate(new ExerciseSetCellTemplate().LoadDataTemplate);
             BindingContext = new RutineManagementViewModel(Navigation, rutineViewModel);
             
-            MessagingCenter.Subscribe<ScroolExerciseToBottom>(this, Constrant.ScroolListViewToBottom, (RoutineExercise) => scroolRoutineConcrete(RoutineExercise));
+            MessagingCenter.Subscribe<ScroolExerciseToBottom>(this, Constrant.ScroolListViewToBottom, message => ScrollToExercise(message));
         }
 
-        private void scroolRoutineConcrete(ScroolExerciseToBottom RoutineExercise)
+        private void ScrollToExercise(ScroolExerciseToBottom message)
         {
             // The message can arrive off the UI thread, and the list view must only be touched on
             // the main thread.
@@ -29,7 +29,7 @@ namespace Elronix.Pages.Rutines
             {
                 try
                 {
-                    var exercise = ExerciseListView.ItemsSource.Cast<RutineExcerciseViewModel>().FirstOrDefault(e => e.ExcerciseName == RoutineExercise.Exercise.ExcerciseName);
+                    var exercise = ExerciseListView.ItemsSource.Cast<RutineExcerciseViewModel>().FirstOrDefault(e => e.ExcerciseName == message.Exercise.ExcerciseName);
                     var target = exercise?.LastOrDefault();
                     // The grouped list takes the group as second argument; the last item of the
                     // matching group is the target, scrolled to the top of the view.

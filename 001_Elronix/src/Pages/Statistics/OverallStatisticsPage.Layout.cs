@@ -36,21 +36,21 @@ namespace Elronix.Pages.Statistics {
             resources.Add("NoDataLabel", noDataLabelStyle);
 
             var exercisesDataMarkerTemplate = new DataTemplate();
-            var exercisesTemplateLoader = new OverallStatisticsPage.ke();
+            var exercisesTemplateLoader = new ExercisesAmountTemplateLoader();
             exercisesTemplateLoader.parentValues = new object[] { exercisesDataMarkerTemplate, resources, this };
             exercisesTemplateLoader.root = this;
             ((IDataTemplate)exercisesDataMarkerTemplate).LoadTemplate = new System.Func<object>(exercisesTemplateLoader.LoadDataTemplate);
             resources.Add("exercisesDataMarkerTemplate", exercisesDataMarkerTemplate);
 
             var seriesDataMarkerTemplate = new DataTemplate();
-            var seriesTemplateLoader = new OverallStatisticsPage.kf();
+            var seriesTemplateLoader = new SeriesAmountTemplateLoader();
             seriesTemplateLoader.parentValues = new object[] { seriesDataMarkerTemplate, resources, this };
             seriesTemplateLoader.root = this;
             ((IDataTemplate)seriesDataMarkerTemplate).LoadTemplate = new System.Func<object>(seriesTemplateLoader.LoadDataTemplate);
             resources.Add("seriesDataMarkerTemplate", seriesDataMarkerTemplate);
 
             var loadDataMarkerTemplate = new DataTemplate();
-            var loadTemplateLoader = new OverallStatisticsPage.kg();
+            var loadTemplateLoader = new LoadAmountTemplateLoader();
             loadTemplateLoader.parentValues = new object[] { loadDataMarkerTemplate, resources, this };
             loadTemplateLoader.root = this;
             ((IDataTemplate)loadDataMarkerTemplate).LoadTemplate = new System.Func<object>(loadTemplateLoader.LoadDataTemplate);
@@ -200,7 +200,7 @@ namespace Elronix.Pages.Statistics {
             };
             basicStatsView.SetBinding(ItemsView.ItemsSourceProperty, new Binding("BasicStatsList"));
             var basicStatsTemplate = new DataTemplate();
-            var basicStatsTemplateLoader = new OverallStatisticsPage.kh();
+            var basicStatsTemplateLoader = new StatisticItemTemplateLoader();
             basicStatsTemplateLoader.parentValues = new object[] { basicStatsTemplate, basicStatsView, mainLayout, scrollView, this };
             basicStatsTemplateLoader.root = this;
             ((IDataTemplate)basicStatsTemplate).LoadTemplate = new System.Func<object>(basicStatsTemplateLoader.LoadDataTemplate);

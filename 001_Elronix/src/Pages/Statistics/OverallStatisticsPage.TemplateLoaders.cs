@@ -9,8 +9,8 @@ namespace Elronix.Pages.Statistics
     public partial class OverallStatisticsPage : ContentPage
     {
         /// <summary>
-        /// Loads a template of this page for the code-built page: the chart labels (ke, kf, kg) and
-        /// the statistic tiles (kh).
+        /// Loads a template of this page for the code-built page: the chart labels and
+        /// the statistic tiles.
         /// </summary>
         private abstract class TemplateLoader
         {
@@ -22,22 +22,22 @@ namespace Elronix.Pages.Statistics
             internal object LoadDataTemplate() => Template.CreateContent();
         }
 
-        private sealed class ke : TemplateLoader
+        private sealed class ExercisesAmountTemplateLoader : TemplateLoader
         {
             protected override DataTemplate Template => root.ExercisesAmountTemplate;
         }
 
-        private sealed class kf : TemplateLoader
+        private sealed class SeriesAmountTemplateLoader : TemplateLoader
         {
             protected override DataTemplate Template => root.SeriesAmountTemplate;
         }
 
-        private sealed class kg : TemplateLoader
+        private sealed class LoadAmountTemplateLoader : TemplateLoader
         {
             protected override DataTemplate Template => root.LoadAmountTemplate;
         }
 
-        private sealed class kh : TemplateLoader
+        private sealed class StatisticItemTemplateLoader : TemplateLoader
         {
             protected override DataTemplate Template => root.CreateStatisticItemTemplate();
         }

@@ -58,10 +58,10 @@ namespace Elronix.Pages.Statistics
         {
             // The cast gives null if BindingContext is replaced by another type, and the next line
             // would then throw.
-            OverallStatisticViewModel slbm = BindingContext as OverallStatisticViewModel;
-            if (slbm.SetPeriodUnitCommand.CanExecute(period))
+            OverallStatisticViewModel viewModel = BindingContext as OverallStatisticViewModel;
+            if (viewModel.SetPeriodUnitCommand.CanExecute(period))
             {
-                slbm.SetPeriodUnitCommand.Execute(period);
+                viewModel.SetPeriodUnitCommand.Execute(period);
             }
             // Runs even when the command refuses the period, so the highlight and arrows can show
             // a period the view model did not accept.

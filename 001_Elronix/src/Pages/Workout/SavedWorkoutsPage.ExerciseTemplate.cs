@@ -8,12 +8,12 @@ namespace Elronix.Pages.Workout
 {
     public partial class SavedWorkoutsPage : ContentPage
     {
-        private Domain.Rutine _models;
+        private Domain.Rutine _routineModels;
 
         public Domain.Rutine RoutineModels
         {
-            get => _models;
-            set => _models = value;
+            get => _routineModels;
+            set => _routineModels = value;
         }
 
         private DataTemplate CreateExerciseTemplate()

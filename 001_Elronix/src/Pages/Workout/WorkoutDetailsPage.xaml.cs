@@ -17,7 +17,7 @@ namespace Elronix.Pages.Workout
         /// </summary>
         private ViewCell LoadExerciseStatsTemplate()
         {
-            Label Number = new Label()
+            Label nameLabel = new Label()
             {
                 WidthRequest = 75, MinimumWidthRequest = 75, FontSize = 12, LineBreakMode = LineBreakMode.TailTruncation,
                 TextColor = (Color)Application.Current.Resources["BorderColor"], VerticalTextAlignment = TextAlignment.Center
@@ -25,9 +25,9 @@ namespace Elronix.Pages.Workout
 
             // Bound by the literal path "Name", not nameof, so a renamed property leaves the label
             // empty without a compile error.
-            Number.SetBinding(Label.TextProperty, "Name");
+            nameLabel.SetBinding(Label.TextProperty, "Name");
 
-            BoxView Percantage = new BoxView()
+            BoxView percentageBar = new BoxView()
             {
                 BackgroundColor = (Color)Application.Current.Resources["BackgroundColor"], HeightRequest = 20,
                 CornerRadius = 2, VerticalOptions = LayoutOptions.Center
@@ -35,14 +35,14 @@ namespace Elronix.Pages.Workout
 
             // The value is used directly as a width in device-independent units, so it must
             // already be scaled to the room the bar may take.
-            Percantage.SetBinding(BoxView.WidthRequestProperty, nameof(ViewModels.Workout.ExerciseWeightStatistic.PercantageValue));
+            percentageBar.SetBinding(BoxView.WidthRequestProperty, nameof(ViewModels.Workout.ExerciseWeightStatistic.PercantageValue));
 
-            Label Value = new Label()
+            Label valueLabel = new Label()
             {
                 VerticalTextAlignment = TextAlignment.Center
             };
 
-            Value.SetBinding(Label.TextProperty, nameof(ViewModels.Workout.ExerciseWeightStatistic.Value));
+            valueLabel.SetBinding(Label.TextProperty, nameof(ViewModels.Workout.ExerciseWeightStatistic.Value));
             return new ViewCell
             {
                 View = new StackLayout
@@ -50,7 +50,7 @@ namespace Elronix.Pages.Workout
                     Orientation = StackOrientation.Horizontal,
                     Margin = new Thickness(0),
                     Padding = new Thickness(0),
-                    Children = { Number, Percantage, Value }
+                    Children = { nameLabel, percentageBar, valueLabel }
                 }
             };
         }

@@ -6,7 +6,7 @@ namespace Elronix.Pages.History
 {
     public partial class AddCompletedWorkoutPage : ContentPage
     {
-        private sealed partial class ld
+        private sealed partial class ExerciseHeaderTemplate
         {
             internal object[] parentValues;
 
