@@ -39,7 +39,7 @@ namespace Elronix.Helpers
                             // the earlier workout and date.
                             if (currentRecord.Result < result)
                             {
-                                currentRecord.Result = (double)result;
+                                currentRecord.Result = result;
                                 currentRecord.WorkoutId = workout.Id;
                                 currentRecord.Date = workout.EndDate;
                                 DatabaseManagerSingleton.Instance.Update(currentRecord);
@@ -50,7 +50,7 @@ namespace Elronix.Helpers
                             // A zero result never creates a record.
                             if (result > 0)
                             {
-                                var record = new Record(workout, exerciseDetail, (double)result) { Date = workout.EndDate };
+                                var record = new Record(workout, exerciseDetail, result) { Date = workout.EndDate };
                                 DatabaseManagerSingleton.Instance.Add(record);
                                 // Added to the in-memory list so a later exercise with the same
                                 // name in this workout updates it instead of adding a duplicate.

@@ -1,29 +1,27 @@
-#pragma warning disable CS1591
-
 using System.Collections.Generic;
 using System.Reflection;
 using Elronix.Resources;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using Xamarin.Forms.Xaml.Internals;
 using XF.Material.Forms.UI;
 
 namespace Elronix.Pages {
-    public partial class HistoryPage : global::Xamarin.Forms.ContentPage {
+    public partial class HistoryPage : ContentPage {
         
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
         private void BuildPage() {
-            if (global::Xamarin.Forms.Internals.ResourceLoader.IsEnabled) {
-                global::Xamarin.Forms.Internals.ResourceLoader.ResourceLoadingQuery resourceLoadingQuery = new global::Xamarin.Forms.Internals.ResourceLoader.ResourceLoadingQuery();
+            if (ResourceLoader.IsEnabled) {
+                ResourceLoader.ResourceLoadingQuery resourceLoadingQuery = new ResourceLoader.ResourceLoadingQuery();
                 resourceLoadingQuery.AssemblyName = typeof(HistoryPage).GetTypeInfo().Assembly.GetName();
                 resourceLoadingQuery.ResourcePath = "Pages/History/HistoryPage.xaml";
                 resourceLoadingQuery.Instance = this;
-                if (global::Xamarin.Forms.Internals.ResourceLoader.CanProvideContentFor(resourceLoadingQuery)) {
+                if (ResourceLoader.CanProvideContentFor(resourceLoadingQuery)) {
                     InitializeComponent();
                     return;
                 }
             }
-            if ((global::Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider != null)) {
-                if ((global::Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider(this.GetType()) != null)) {
+            if (XamlLoader.XamlFileProvider != null) {
+                if (XamlLoader.XamlFileProvider(GetType()) != null) {
                     InitializeComponent();
                     return;
                 }
@@ -109,7 +107,6 @@ namespace Elronix.Pages {
 
             DataTemplate monthWorkoutTemplate = new DataTemplate();
             HistoryItemTemplate templateLoader = new HistoryItemTemplate();
-            templateLoader.parentValues = new object[] { monthWorkoutTemplate, workoutsView, refreshView, rootLayout, this };
             templateLoader.root = this;
             ((IDataTemplate)monthWorkoutTemplate).LoadTemplate = templateLoader.LoadDataTemplate;
             workoutsView.ItemTemplate = monthWorkoutTemplate;

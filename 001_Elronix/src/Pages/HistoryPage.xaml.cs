@@ -1,5 +1,3 @@
-using System.CodeDom.Compiler;
-
 using Elronix.ViewModels;
 using Elronix.ViewModels.History;
 
@@ -18,7 +16,6 @@ namespace Elronix.Pages
         /// </summary>
         private sealed class HistoryItemTemplate
         {
-            internal object[] parentValues;
             internal HistoryPage root;
 
             internal object LoadDataTemplate() => ((DataTemplate)root.Resources["ExpanderHeaderTemplate"]).CreateContent();

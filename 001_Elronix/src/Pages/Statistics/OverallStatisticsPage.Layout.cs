@@ -5,7 +5,7 @@ namespace Elronix.Pages.Statistics {
     using Elronix.ViewModels.Statistics;
     using Chart = Syncfusion.SfChart.XForms;
 
-    public partial class OverallStatisticsPage : global::Xamarin.Forms.ContentPage {
+    public partial class OverallStatisticsPage : ContentPage {
         /// <summary>
         /// Resources is assigned before any LookupResource call, so page-level keys resolve before
         /// the lookup falls back to application resources.
@@ -37,23 +37,20 @@ namespace Elronix.Pages.Statistics {
 
             var exercisesDataMarkerTemplate = new DataTemplate();
             var exercisesTemplateLoader = new ExercisesAmountTemplateLoader();
-            exercisesTemplateLoader.parentValues = new object[] { exercisesDataMarkerTemplate, resources, this };
             exercisesTemplateLoader.root = this;
-            ((IDataTemplate)exercisesDataMarkerTemplate).LoadTemplate = new System.Func<object>(exercisesTemplateLoader.LoadDataTemplate);
+            ((IDataTemplate)exercisesDataMarkerTemplate).LoadTemplate = exercisesTemplateLoader.LoadDataTemplate;
             resources.Add("exercisesDataMarkerTemplate", exercisesDataMarkerTemplate);
 
             var seriesDataMarkerTemplate = new DataTemplate();
             var seriesTemplateLoader = new SeriesAmountTemplateLoader();
-            seriesTemplateLoader.parentValues = new object[] { seriesDataMarkerTemplate, resources, this };
             seriesTemplateLoader.root = this;
-            ((IDataTemplate)seriesDataMarkerTemplate).LoadTemplate = new System.Func<object>(seriesTemplateLoader.LoadDataTemplate);
+            ((IDataTemplate)seriesDataMarkerTemplate).LoadTemplate = seriesTemplateLoader.LoadDataTemplate;
             resources.Add("seriesDataMarkerTemplate", seriesDataMarkerTemplate);
 
             var loadDataMarkerTemplate = new DataTemplate();
             var loadTemplateLoader = new LoadAmountTemplateLoader();
-            loadTemplateLoader.parentValues = new object[] { loadDataMarkerTemplate, resources, this };
             loadTemplateLoader.root = this;
-            ((IDataTemplate)loadDataMarkerTemplate).LoadTemplate = new System.Func<object>(loadTemplateLoader.LoadDataTemplate);
+            ((IDataTemplate)loadDataMarkerTemplate).LoadTemplate = loadTemplateLoader.LoadDataTemplate;
             resources.Add("loadDataMarkerTemplate", loadDataMarkerTemplate);
 
             BackgroundColor = (Color)LookupResource("BackgroundColor");
@@ -201,9 +198,8 @@ namespace Elronix.Pages.Statistics {
             basicStatsView.SetBinding(ItemsView.ItemsSourceProperty, new Binding("BasicStatsList"));
             var basicStatsTemplate = new DataTemplate();
             var basicStatsTemplateLoader = new StatisticItemTemplateLoader();
-            basicStatsTemplateLoader.parentValues = new object[] { basicStatsTemplate, basicStatsView, mainLayout, scrollView, this };
             basicStatsTemplateLoader.root = this;
-            ((IDataTemplate)basicStatsTemplate).LoadTemplate = new System.Func<object>(basicStatsTemplateLoader.LoadDataTemplate);
+            ((IDataTemplate)basicStatsTemplate).LoadTemplate = basicStatsTemplateLoader.LoadDataTemplate;
             basicStatsView.ItemTemplate = basicStatsTemplate;
             mainLayout.Children.Add(basicStatsView);
 

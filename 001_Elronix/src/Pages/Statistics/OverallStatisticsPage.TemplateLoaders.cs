@@ -14,7 +14,6 @@ namespace Elronix.Pages.Statistics
         /// </summary>
         private abstract class TemplateLoader
         {
-            internal object[] parentValues;
             internal OverallStatisticsPage root;
 
             protected abstract DataTemplate Template { get; }

@@ -32,26 +32,22 @@ namespace Elronix.Pages.Statistics
 
         private void SetYear_event(object sender, EventArgs e)
         {
-            Period c = Period.Year;
-            InvokeCommand(c);
+            InvokeCommand(Period.Year);
         }
 
         private void SetMonth_event(object sender, EventArgs e)
         {
-            Period c = Period.Month;
-            InvokeCommand(c);
+            InvokeCommand(Period.Month);
         }
 
         private void SetDay_event(object sender, EventArgs e)
         {
-            Period c = Period.Day;
-            InvokeCommand(c);
+            InvokeCommand(Period.Day);
         }
 
         private void SetAll_event(object sender, EventArgs e)
         {
-            Period c = Period.All;
-            InvokeCommand(c);
+            InvokeCommand(Period.All);
         }
 
         private void InvokeCommand(Period period)

@@ -75,7 +75,7 @@ namespace Elronix.Pages.Workout
                     root = root
                 };
                 // The row template also receives the page, so set rows can reach it.
-                seriesListView.ItemTemplate = new DataTemplate(new Func<object>(seriesTemplateLoader.LoadDataTemplate));
+                seriesListView.ItemTemplate = new DataTemplate(seriesTemplateLoader.LoadDataTemplate);
                 Grid.SetRow(seriesListView, 2);
                 grid.Children.Add(seriesListView);
 
