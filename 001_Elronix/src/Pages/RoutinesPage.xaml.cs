@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Elronix.Data;
 
 namespace Elronix.Pages
 {
@@ -14,7 +15,7 @@ namespace Elronix.Pages
             BindingContext = new ViewModels.Rutines.RutinesMainViewModel(Navigation);
             // Code point is a glyph in MaterialFontFamily, which the button's FontFamily sets; it
             // renders only in that font.
-            AddRutineButtonIcon.Text = ((char)0xF417).ToString(); 
+            AddRutineButtonIcon.Text = IconFont.Plus; 
         }
     }
 }

@@ -22,11 +22,11 @@ namespace Elronix.Views
         public RateAppView()
         {
             InitializeComponent();
-            star_1.Text = "\uF4CE";
-            star_2.Text = "\uF4CE";
-            star_3.Text = "\uF4CE";
-            star_4.Text = "\uF4CE";
-            star_5.Text = "\uF4CE";
+            star_1.Text = IconFont.Star;
+            star_2.Text = IconFont.Star;
+            star_3.Text = IconFont.Star;
+            star_4.Text = IconFont.Star;
+            star_5.Text = IconFont.Star;
             // Both grids share row 3. Only one may be visible at a time, so the feedback grid
             // starts hidden.
             afterRateGrid.IsVisible = false;

@@ -2,6 +2,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using Elronix.Services;
+using Elronix.Data;
 
 namespace Elronix.Views
 {
@@ -16,7 +17,7 @@ namespace Elronix.Views
             InitializeComponent();
             // Icon glyph comes from MaterialFontFamily; its colour follows IsCounting via XAML
             // triggers.
-            TimeIcon.Text = "\uF51B";
+            TimeIcon.Text = IconFont.Time;
         }
     }
 }

@@ -4,6 +4,7 @@ using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Elronix.Data;
 
 namespace Elronix.Pages.Statistics
 {
@@ -26,8 +27,8 @@ namespace Elronix.Pages.Statistics
             // The page opens on All, matching the highlight and hidden arrows; the view model is
             // not told this here.
             SetButtonProperties(Period.All);
-            leftArrowButton.Text = "\uF374";
-            rightArrowButton.Text = "\uF417";
+            leftArrowButton.Text = IconFont.Minus;
+            rightArrowButton.Text = IconFont.Plus;
         }
 
         private void SetYear_event(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using Elronix.Resources;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Elronix.Data;
 
 namespace Elronix.Pages.Workout
 {
@@ -32,7 +33,7 @@ namespace Elronix.Pages.Workout
 
                 var notesLabel = new Label
                 {
-                    Text = "\uF363",
+                    Text = IconFont.MessageDraw,
                     MinimumWidthRequest = 20,
                     TextColor = (Color)GetResource("BrightGrayText"),
                     Margin = new Thickness(8, 0, 4, 0),

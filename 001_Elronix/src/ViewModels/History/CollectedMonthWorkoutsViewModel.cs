@@ -52,11 +52,11 @@ namespace Elronix.ViewModels.History
 
 		public string MonthAndYear { get; set; }
 
-		public string TimeIcon { get; set; } = "\uF51B";
+		public string TimeIcon { get; set; } = IconFont.Time;
 
-		public string ExerciseIcon { get; set; } = "\uF1E6";
+		public string ExerciseIcon { get; set; } = IconFont.Dumbbell;
 
-		public string WeightKilogramIcon { get; set; } = "\uF5A2";
+		public string WeightKilogramIcon { get; set; } = IconFont.WeightKilogram;
 
 		public List<WorkoutBasicDataViewModel> Workouts { get; set; } = new List<WorkoutBasicDataViewModel>();
 

@@ -1,4 +1,5 @@
 using System;
+using Elronix.Data;
 
 namespace Elronix.ViewModels.History
 {
@@ -14,7 +15,7 @@ namespace Elronix.ViewModels.History
 		public DateTime EndDate { get; set; }
 		public string Duration { get; set; }
 		public string Time { get; set; }
-		public string WorkoutIcon { get; set; } = "\uF1E6";
-		public string TimeIcon { get; set; } = "\uF51B";
+		public string WorkoutIcon { get; set; } = IconFont.Dumbbell;
+		public string TimeIcon { get; set; } = IconFont.Time;
 	}
 }

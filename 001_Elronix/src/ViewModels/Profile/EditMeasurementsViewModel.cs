@@ -20,8 +20,8 @@ namespace Elronix.ViewModels.Profile
             set => SetValue(ref _measurement, value);
         }
 
-        public string PlusButtonIcon { get; set; } = "\uF417";
-        public string MinusButtonIcon { get; set; } = "\uF374";
+        public string PlusButtonIcon { get; set; } = IconFont.Plus;
+        public string MinusButtonIcon { get; set; } = IconFont.Minus;
         public Measurement BasicMeasurement { get; private set; }
 
         /// <summary>
