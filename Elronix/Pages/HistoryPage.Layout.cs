@@ -105,11 +105,7 @@ namespace Elronix.Pages {
             workoutsView.SetBinding(ItemsView.ItemsSourceProperty, "CollectedMonthWorkouts");
             workoutsView.Margin = new Thickness(0, 15, 0, 0);
 
-            DataTemplate monthWorkoutTemplate = new DataTemplate();
-            HistoryItemTemplate templateLoader = new HistoryItemTemplate();
-            templateLoader.root = this;
-            ((IDataTemplate)monthWorkoutTemplate).LoadTemplate = templateLoader.LoadDataTemplate;
-            workoutsView.ItemTemplate = monthWorkoutTemplate;
+            workoutsView.ItemTemplate = (DataTemplate)Resources["ExpanderHeaderTemplate"];
 
             refreshView.Content = workoutsView;
             rootLayout.Children.Add(refreshView);

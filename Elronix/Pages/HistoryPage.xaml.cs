@@ -11,16 +11,6 @@ namespace Elronix.Pages
     {
         private HistoryPage WorkoutHistory;
 
-        /// <summary>
-        /// Loads a month card of the history list from the page's ExpanderHeaderTemplate.
-        /// </summary>
-        private sealed class HistoryItemTemplate
-        {
-            internal HistoryPage root;
-
-            internal object LoadDataTemplate() => ((DataTemplate)root.Resources["ExpanderHeaderTemplate"]).CreateContent();
-        }
-
         public HistoryPage()
         {
             InitializeComponent();

@@ -35,22 +35,13 @@ namespace Elronix.Pages.Statistics {
             noDataLabelStyle.Setters.Add(new Setter { Property = Label.FontAttributesProperty, Value = FontAttributes.Bold });
             resources.Add("NoDataLabel", noDataLabelStyle);
 
-            var exercisesDataMarkerTemplate = new DataTemplate();
-            var exercisesTemplateLoader = new ExercisesAmountTemplateLoader();
-            exercisesTemplateLoader.root = this;
-            ((IDataTemplate)exercisesDataMarkerTemplate).LoadTemplate = exercisesTemplateLoader.LoadDataTemplate;
+            var exercisesDataMarkerTemplate = ExercisesAmountTemplate;
             resources.Add("exercisesDataMarkerTemplate", exercisesDataMarkerTemplate);
 
-            var seriesDataMarkerTemplate = new DataTemplate();
-            var seriesTemplateLoader = new SeriesAmountTemplateLoader();
-            seriesTemplateLoader.root = this;
-            ((IDataTemplate)seriesDataMarkerTemplate).LoadTemplate = seriesTemplateLoader.LoadDataTemplate;
+            var seriesDataMarkerTemplate = SeriesAmountTemplate;
             resources.Add("seriesDataMarkerTemplate", seriesDataMarkerTemplate);
 
-            var loadDataMarkerTemplate = new DataTemplate();
-            var loadTemplateLoader = new LoadAmountTemplateLoader();
-            loadTemplateLoader.root = this;
-            ((IDataTemplate)loadDataMarkerTemplate).LoadTemplate = loadTemplateLoader.LoadDataTemplate;
+            var loadDataMarkerTemplate = LoadAmountTemplate;
             resources.Add("loadDataMarkerTemplate", loadDataMarkerTemplate);
 
             BackgroundColor = (Color)LookupResource("BackgroundColor");
@@ -196,11 +187,7 @@ namespace Elronix.Pages.Statistics {
                 HeightRequest = 120,
             };
             basicStatsView.SetBinding(ItemsView.ItemsSourceProperty, new Binding("BasicStatsList"));
-            var basicStatsTemplate = new DataTemplate();
-            var basicStatsTemplateLoader = new StatisticItemTemplateLoader();
-            basicStatsTemplateLoader.root = this;
-            ((IDataTemplate)basicStatsTemplate).LoadTemplate = basicStatsTemplateLoader.LoadDataTemplate;
-            basicStatsView.ItemTemplate = basicStatsTemplate;
+            basicStatsView.ItemTemplate = CreateStatisticItemTemplate();
             mainLayout.Children.Add(basicStatsView);
 
             // Exercises per body part

@@ -9,39 +9,6 @@ namespace Elronix.Pages.Statistics
     public partial class OverallStatisticsPage : ContentPage
     {
         /// <summary>
-        /// Loads a template of this page for the code-built page: the chart labels and
-        /// the statistic tiles.
-        /// </summary>
-        private abstract class TemplateLoader
-        {
-            internal OverallStatisticsPage root;
-
-            protected abstract DataTemplate Template { get; }
-
-            internal object LoadDataTemplate() => Template.CreateContent();
-        }
-
-        private sealed class ExercisesAmountTemplateLoader : TemplateLoader
-        {
-            protected override DataTemplate Template => root.ExercisesAmountTemplate;
-        }
-
-        private sealed class SeriesAmountTemplateLoader : TemplateLoader
-        {
-            protected override DataTemplate Template => root.SeriesAmountTemplate;
-        }
-
-        private sealed class LoadAmountTemplateLoader : TemplateLoader
-        {
-            protected override DataTemplate Template => root.LoadAmountTemplate;
-        }
-
-        private sealed class StatisticItemTemplateLoader : TemplateLoader
-        {
-            protected override DataTemplate Template => root.CreateStatisticItemTemplate();
-        }
-
-        /// <summary>
         /// Each chart point's popup shows the bound item's Name over its exercise count, so the
         /// item bound to this template needs both a Name and an ExercisesAmount property.
         /// </summary>
