@@ -65,7 +65,6 @@ namespace Xamarin.Essentials
         {
         }
 
-        // Files are reached through the host's own file system: no permission to ask for.
         /// <summary>A person's answers to the next permission requests, in order; with none queued the permission is granted already.</summary>
         public static ConcurrentQueue<PermissionStatus> Answers { get; } = new ConcurrentQueue<PermissionStatus>();
 
